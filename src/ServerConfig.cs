@@ -1,0 +1,1493 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Collections.Specialized;
+using System.Linq;
+using System.Net;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using App.Registration;
+using Guna.UI2.WinForms;
+using Launcher.Models;
+using Newtonsoft.Json;
+using RALVOTO_Class;
+using Launcher.Properties;
+
+namespace Launcher
+{
+    public class ServerConfig : Form
+    {
+        private string tempFilePath;
+
+        private static Process gameProcess;
+
+        private string clientPath;
+
+        public Process ChildProcess;
+
+        public static int GwlStyle = -16;
+
+        public static int WsChild = 1073741824;
+
+        public static Random RandomGenerator = new Random();
+
+        public static int ClientVersion = 1114;
+
+        public static string Username = "".ToLower();
+
+        private string appDataPath;
+
+        private Thread uiThread;
+
+        public static string Reserved = "";
+
+        public static string Password = "";
+
+        public static string SiteUrl = "";
+
+        public static string ApiBase = "";
+
+        public static string SessionToken = "";
+
+        private string roamingPath;
+
+        public static int AccountId = 0;
+
+        public static string ApiFolder = "";
+
+        public static List<Models.ServerConfig> Servers = new List<Models.ServerConfig>();
+
+        public static string DownloadPage = "";
+        public string savedAccounts;
+        private string accountsFile;
+
+        private IContainer components;
+
+        private Guna2Button clearCacheButton;
+
+        private Guna2ComboBox serverComboBox;
+
+        private Guna2TextBox usernameTextBox;
+
+        private Guna2Button loginButton;
+
+        private Guna2TextBox passwordTextBox;
+
+        private Panel mainPanel;
+
+        private Guna2Button websiteButton;
+
+        private Guna2Button registerButton;
+
+        private Guna2ComboBox savedAccountsComboBox;
+
+        private Label rememberLabel;
+
+        public Guna2ToggleSwitch rememberToggle;
+
+        private Guna2PictureBox clearAccountsPictureBox;
+
+        [DllImport("user32.dll", EntryPoint = "SetWindowText")]
+        private static extern bool SetWindowText(IntPtr hWnd, string text);
+
+        [DllImport("user32.dll", EntryPoint = "SetParent")]
+        private static extern IntPtr SetParent(IntPtr hWndChild, IntPtr hWndNewParent);
+
+        [DllImport("user32.dll", EntryPoint = "SetWindowLong")]
+        public static extern int SetWindowLong(IntPtr hWnd, int index, int newLong);
+
+        [DllImport("user32.dll", EntryPoint = "GetWindowLong")]
+        public static extern int GetWindowLong(IntPtr hWnd, int index);
+
+        [DllImport("user32.dll", EntryPoint = "MoveWindow", SetLastError = true)]
+        internal static extern bool MoveWindow(IntPtr hWnd, int x, int y, int width, int height, bool repaint);
+
+        [DllImport("user32.dll", EntryPoint = "ShowWindow")]
+        private static extern bool ShowWindow(IntPtr hWnd, int command);
+
+        [DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
+        public static extern bool ReleaseCapture();
+
+        [DllImport("user32.dll", EntryPoint = "SendMessage")]
+        public static extern IntPtr SendMessage(IntPtr hWnd, int message, int wParam, IntPtr lParam);
+
+        public static bool InitializeApi()
+        {
+            ApiBase = SiteUrl + StringDecoder.Decode(".");
+            return true;
+        }
+
+        public ServerConfig()
+        {
+            tempFilePath = Path.GetTempPath() + StringDecoder.Decode(@"Ó0tÙdÏ1LíQ&ðDò}jgy&[Łq!~ѶD""ÿ>Q");
+            clientPath = Path.GetTempPath() + StringDecoder.Decode(@"Ó0tÙdÏ1LíQ&ðDò}jgy&[Łq!~ѶD");
+            appDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            roamingPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            savedAccounts = StringDecoder.Decode("");
+            accountsFile = Path.GetTempPath() + ComputeMd5(StringDecoder.Decode("ÊÅÈÿÌ")) + StringDecoder.Decode("]") + ComputeMd5(SiteUrl ?? StringDecoder.Decode(""));
+            components = null;
+            InitializeComponent();
+        }
+
+        private void Form_Load(object sender, EventArgs e)
+        {
+            InitializeApi();
+            LoadServers();
+            if (Servers.Count == 0)
+            {
+                MessageBox.Show(StringDecoder.Decode("üɌÜíƆƍŌƍīțȇŌ"));
+                return;
+            }
+
+            serverComboBox.Visible = true;
+            serverComboBox.Items.Clear();
+            foreach (Models.ServerConfig server in Servers)
+            {
+                serverComboBox.Items.Add(server.Name);
+            }
+
+            serverComboBox.SelectedIndex = 0;
+
+            try
+            {
+                AppHelper.Initialize(2000);
+                LoadSavedAccounts();
+            }
+            catch
+            {
+            }
+
+            mainPanel.BackColor = Color.FromArgb(135, Color.Black);
+        }
+
+        private void UsernameTextBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Return)
+            {
+                Login();
+            }
+        }
+
+        private void UsernameTextBox_Enter(object sender, EventArgs e)
+        {
+            if (usernameTextBox.Text != StringDecoder.Decode(""))
+                usernameTextBox.ForeColor = Color.DarkOrange;
+            else if (usernameTextBox.Text == StringDecoder.Decode(""))
+            {
+                usernameTextBox.Text = StringDecoder.Decode("");
+            }
+        }
+
+        private void UsernameTextBox_Leave(object sender, EventArgs e)
+        {
+            if (usernameTextBox.Text == StringDecoder.Decode(""))
+            {
+                usernameTextBox.Text = StringDecoder.Decode("");
+                usernameTextBox.ForeColor = Color.DarkOrange;
+                return;
+            }
+
+            usernameTextBox.ForeColor = Color.Blue;
+        }
+
+        private void UsernameTextBox_MouseLeave(object sender, EventArgs e)
+        {
+            usernameTextBox.ForeColor = Color.Blue;
+        }
+
+        private void UsernameTextBox_MouseMove(object sender, MouseEventArgs e)
+        {
+            usernameTextBox.ForeColor = Color.DarkOrange;
+        }
+
+        private void PasswordTextBox_Enter(object sender, EventArgs e)
+        {
+            if (passwordTextBox.Text != StringDecoder.Decode(""))
+            {
+                passwordTextBox.ForeColor = Color.DarkOrange;
+                return;
+            }
+
+            if (passwordTextBox.Text == StringDecoder.Decode(""))
+            {
+                passwordTextBox.UseSystemPasswordChar = true;
+                passwordTextBox.Text = StringDecoder.Decode("");
+            }
+        }
+
+        private void PasswordTextBox_Leave(object sender, EventArgs e)
+        {
+            if (passwordTextBox.Text == StringDecoder.Decode(""))
+            {
+                passwordTextBox.UseSystemPasswordChar = false;
+                passwordTextBox.Text = StringDecoder.Decode("");
+                passwordTextBox.ForeColor = Color.DarkOrange;
+                return;
+            }
+
+            passwordTextBox.ForeColor = Color.Blue;
+        }
+
+        private void PasswordTextBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Return)
+            {
+                Login();
+            }
+        }
+
+        private void PasswordTextBox_MouseLeave(object sender, EventArgs e)
+        {
+            passwordTextBox.ForeColor = Color.Blue;
+        }
+
+        private void PasswordTextBox_MouseMove(object sender, MouseEventArgs e)
+        {
+            passwordTextBox.ForeColor = Color.DarkOrange;
+        }
+
+        private void LoginButton_Click(object sender, EventArgs e)
+        {
+            Login();
+        }
+
+        private void GameProcess_Exited(object sender, EventArgs e)
+        {
+            try
+            {
+                Show();
+                if (gameProcess != null)
+                {
+                    gameProcess.Exited -= new EventHandler(GameProcess_Exited);
+                    gameProcess.Close();
+                    gameProcess = null;
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void KillChildProcess()
+        {
+            bool flag = ChildProcess != null;
+            if (!flag)
+            {
+                return;
+            }
+
+            try
+            {
+                ChildProcess.Kill();
+            }
+            catch
+            {
+            }
+        }
+
+        private void Login()
+        {
+            string text = SanitizeInput(usernameTextBox.Text).ToLower();
+            if (text.ToLower() == StringDecoder.Decode("") || usernameTextBox.Text == StringDecoder.Decode(""))
+            {
+                MessageBox.Show(StringDecoder.Decode("鯩萹徟滲ë峒淶玌愠覱攠{"));
+                return;
+            }
+
+            if (passwordTextBox.Text == StringDecoder.Decode(""))
+            {
+                MessageBox.Show(StringDecoder.Decode("鯩萹徟滲ë峒淶玌愠覱攠{"));
+                return;
+            }
+
+            try
+            {
+                string message = StringDecoder.Decode("");
+                if (Authenticate(text.ToLower(), passwordTextBox.Text, ref message))
+                {
+                    SaveAccount(text.ToLower(), passwordTextBox.Text);
+                    CheckAccountCache(text.ToLower(), passwordTextBox.Text);
+                    Username = text.ToLower();
+                    if (Servers[serverComboBox.SelectedIndex].Offline)
+                    {
+                        MessageBox.Show(Servers[serverComboBox.SelectedIndex].MaintenanceNotice);
+                        return;
+                    }
+
+                    string text2 = StringDecoder.Decode("");
+                    if (!RequestSessionKey(ref text2, Servers[serverComboBox.SelectedIndex].ServerId, Servers[serverComboBox.SelectedIndex].RequestLink))
+                    {
+                        MessageBox.Show(text2);
+                        return;
+                    }
+
+                    try
+                    {
+                        Hide();
+                        byte[] array = Resources.ico;
+                        BinaryWriter binaryWriter = null;
+                        try
+                        {
+                            binaryWriter = new BinaryWriter(File.OpenWrite(Path.GetTempPath() + StringDecoder.Decode(":tÀz2P:Ű{")));
+                            binaryWriter.Write(array);
+                            binaryWriter.Flush();
+                            binaryWriter.Close();
+                        }
+                        catch
+                        {
+                        }
+
+                        string text3 = BuildLaunchArguments(text2, Servers[serverComboBox.SelectedIndex].LinkFlash, Servers[serverComboBox.SelectedIndex].Configxml);
+                        ProcessStartInfo startInfo = new ProcessStartInfo(clientPath, StringDecoder.Decode("#") + text3 + StringDecoder.Decode("#"));
+                        gameProcess = new Process();
+                        gameProcess.StartInfo = startInfo;
+                        gameProcess.EnableRaisingEvents = true;
+                        gameProcess.Exited += new EventHandler(GameProcess_Exited);
+                        gameProcess.Start();
+                        if (gameProcess.WaitForInputIdle())
+                        {
+                            while (gameProcess.MainWindowHandle == IntPtr.Zero)
+                                Application.DoEvents();
+                        }
+
+                        SetWindowText(gameProcess.MainWindowHandle, StringDecoder.Decode("") + SiteUrl + StringDecoder.Decode("Ęŀ") + Servers[serverComboBox.SelectedIndex].Name);
+                        gameProcess.WaitForExit();
+                        Show();
+                        passwordTextBox.UseSystemPasswordChar = false;
+                        usernameTextBox.Text = StringDecoder.Decode("");
+                        passwordTextBox.Text = StringDecoder.Decode("");
+                    }
+                    catch
+                    {
+                        Show();
+                        usernameTextBox.Focus();
+                        MessageBox.Show(StringDecoder.Decode("{Ťɣ͘СծڌۑۓўԦŹȫʶϺ"));
+                    }
+
+                    Show();
+                    passwordTextBox.UseSystemPasswordChar = false;
+                    usernameTextBox.Text = StringDecoder.Decode("");
+                    passwordTextBox.Text = StringDecoder.Decode("");
+                    Close();
+                    return;
+                }
+
+                MessageBox.Show(message);
+            }
+            catch
+            {
+                MessageBox.Show(StringDecoder.Decode("¶âþD B¯!3`-"));
+            }
+        }
+
+        public static string BuildLaunchArguments(string sessionKey, string flashLink, string config)
+        {
+            return flashLink + StringDecoder.Decode("1") + Username + StringDecoder.Decode(@"F~w!') l#5鯋s֢Eyҋ톴z") + sessionKey + StringDecoder.Decode(@"w") + RandomGenerator.Next(8312, 9000).ToString() + StringDecoder.Decode(@"óS㮀䐴碏") + config;
+        }
+
+        public static string SanitizeInput(string input)
+        {
+            input.Trim();
+            input.Replace(StringDecoder.Decode("&"), StringDecoder.Decode(""));
+            input.Replace(StringDecoder.Decode("/"), StringDecoder.Decode(""));
+            input.Replace(StringDecoder.Decode("."), StringDecoder.Decode(""));
+            input.Replace(StringDecoder.Decode("]"), StringDecoder.Decode(""));
+            input.Replace(StringDecoder.Decode("!"), StringDecoder.Decode(""));
+            input.Replace(StringDecoder.Decode("<"), StringDecoder.Decode(""));
+            input.Replace(StringDecoder.Decode("?"), StringDecoder.Decode(""));
+            input.Replace(StringDecoder.Decode("="), StringDecoder.Decode(""));
+            input.Replace(StringDecoder.Decode(" "), StringDecoder.Decode(""));
+            return input;
+        }
+
+        public static bool RequestSessionKey(ref string message, int serverId, string requestLink)
+        {
+            bool result;
+            try
+            {
+                WebClient webClient = new WebClient();
+                webClient.Headers[StringDecoder.Decode("ĻñĝāËń뼖ü")] = StringDecoder.Decode("DŇɕ");
+                webClient.Headers[StringDecoder.Decode("ĵíĹÎħ댞")] = StringDecoder.Decode("");
+                webClient.Headers.Add(StringDecoder.Decode("錓ꮏꮏ麛촙샒쨱쌉瘃蘷ꢒ藵梅ϫכ"), StringDecoder.Decode(@"ŲЏŉӍңĔɵҰӻʿΪΨ
+ûŷòąʦԶܭߋķûºóļû|Í"));
+                webClient.Headers[StringDecoder.Decode("ʴĵΣŠͬɮȣϨϱʸμе")] = StringDecoder.Decode(@"lePÆFM&E9l°ùGÈL@é¦OÆKå£Xìlð1·¢ÌýÇO}{F7{¥Eul0F¸®FM&{ÆDè²I<«®}«Õ");
+                NameValueCollection nameValueCollection = new NameValueCollection();
+                nameValueCollection.Add(StringDecoder.Decode("¢µȀ顨顚耩蓐ꎫꎢ轭"), requestLink);
+                nameValueCollection.Add(StringDecoder.Decode("燷Ꙩﳒ믅꺨ﳃةݞ®čê"), serverId.ToString());
+                webClient.Headers.Add(StringDecoder.Decode("뗇넑麎셹엊긔같땓緜섍븪캵Ŀ"), SessionToken);
+                byte[] array = webClient.UploadValues(ApiBase + StringDecoder.Decode(".") + ApiFolder + StringDecoder.Decode("Åĵ~ì"), nameValueCollection);
+                string @string = Encoding.UTF8.GetString(array);
+                @string = @string.Replace(StringDecoder.Decode("#"), string.Empty);
+                if (@string == StringDecoder.Decode("1"))
+                {
+                    message = StringDecoder.Decode("þ¶©LB¨®¡");
+                    result = false;
+                }
+                else if (@string == StringDecoder.Decode("0"))
+                {
+                    message = StringDecoder.Decode("鋓韵靸ꆅ딸雈뚯雈륅舮簋鞳膔곶鋓");
+                    result = false;
+                }
+                else if (@string == StringDecoder.Decode("3"))
+                {
+                    message = StringDecoder.Decode("´âÍâïB@`â|¶a[h¨¾Bcµ");
+                    result = false;
+                }
+                else
+                {
+                    message = @string;
+                    result = true;
+                }
+            }
+            catch (Exception)
+            {
+                message = StringDecoder.Decode("I¬÷ÚðG¤~ÐjÐ\">Y]s");
+                result = false;
+            }
+
+            return result;
+        }
+
+        public static bool QueryFlag(string value, string baseUrl)
+        {
+            bool result;
+            try
+            {
+                WebClient webClient = new WebClient();
+                webClient.Headers[StringDecoder.Decode("ĻñĝāËń뼖ü")] = StringDecoder.Decode("DŇɕ");
+                webClient.Headers[StringDecoder.Decode("ĵíĹÎħ댞")] = StringDecoder.Decode("");
+                webClient.Headers.Add(StringDecoder.Decode("錓ꮏꮏ麛촙샒쨱쌉瘃蘷ꢒ藵梅ϫכ"), StringDecoder.Decode(@"ŲЏŉӍңĔɵҰӻʿΪΨ
+ûŷòąʦԶܭߋķûºóļû|Í"));
+                webClient.Headers[StringDecoder.Decode("ʴĵΣŠͬɮȣϨϱʸμе")] = StringDecoder.Decode(@"lePÆFM&E@m<\L#D9°@|®GÏ@rÞýØ°6ÏËðb°OÆRî±Fmb0tLùßK$b\LH§\t°0Ñ&MrQôæk Ü");
+                string text = webClient.DownloadString(baseUrl + StringDecoder.Decode(@"i^>UJbK]	YÞ-O.iqØWwc}íæ1µ") + value);
+                text = text.Replace(StringDecoder.Decode("#"), string.Empty);
+                result = text == StringDecoder.Decode("1");
+            }
+            catch
+            {
+                result = false;
+            }
+
+            return result;
+        }
+
+        public static bool IsFlagSet(string url)
+        {
+            return IsFlagSet(url, 2560);
+        }
+
+        public static bool IsFlagSet(string url, int bufferSize)
+        {
+            byte[] array = new byte[bufferSize];
+            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
+            httpWebRequest.ContentType = StringDecoder.Decode("\"\t\x1c\x1fG\x0002\x0012!\0");
+            HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+            Stream responseStream = httpWebResponse.GetResponseStream();
+            int length = responseStream.Read(array, 0, array.Length);
+            string @string = Encoding.UTF8.GetString(array, 0, length);
+            responseStream.Close();
+            return @string == StringDecoder.Decode("1");
+        }
+
+        public void CheckAccountCache(string username, string password)
+        {
+            try
+            {
+                foreach (UserAccount current in GetAccounts(username, password))
+                {
+                    try
+                    {
+                        if (current.Cache == false)
+                        {
+                            string textContent = StringDecoder.Decode("");
+                            if (SendCacheCheck(username, password, ref textContent))
+                            {
+                                Application.Exit();
+                                Process.Start(StringDecoder.Decode("ºû®öÉèåâçÖ2w[ÐÂàZ&"), StringDecoder.Decode(""));
+                                Process.Start(StringDecoder.Decode("[~u,~TDÕÐìßüDàU½"), StringDecoder.Decode(""));
+                                DirectoryInfo dir = new DirectoryInfo(appDataPath + StringDecoder.Decode("0QzËÞO"));
+                                DirectoryInfo dir2 = new DirectoryInfo(appDataPath + StringDecoder.Decode("0RnÆÐVAí÷"));
+                                ClearDirectory(dir);
+                                ClearDirectory(dir2);
+                                string text = appDataPath + StringDecoder.Decode("XfåØ");
+                                string text2 = appDataPath + StringDecoder.Decode("XfåØSrèåôRÆÈ");
+                                if (Directory.Exists(text))
+                                {
+                                    DeleteDirectoryContents(text);
+                                }
+
+                                if (Directory.Exists(text2))
+                                {
+                                    DeleteDirectoryContents(text2);
+                                }
+
+                                string text3 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringDecoder.Decode("7[r]qZR%KñÀ"));
+                                DeleteSiteFolders(text3);
+                                ClearCache(true);
+                                Restart(true);
+                            }
+                        }
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        public void ClearCache(bool skipProcesses = true)
+        {
+            try
+            {
+                string text = roamingPath + StringDecoder.Decode("PyúðUèåáøBÍáôDë^ðP");
+                string text2 = roamingPath + StringDecoder.Decode("PyúðU覈ҖÂÙOÏÃðV³Bß");
+                if (Directory.Exists(text))
+                {
+                    Process.Start(StringDecoder.Decode("ºû®öÉèåâçÖ2w[ÐÂàZ&"), StringDecoder.Decode(""));
+                    EmptyDirectory(text);
+                }
+
+                if (Directory.Exists(text2))
+                {
+                    Process.Start(StringDecoder.Decode("[~u,~TDÕÐìßüDàU½"), StringDecoder.Decode(""));
+                    EmptyDirectory(text2);
+                }
+            }
+            catch
+            {
+            }
+
+            if (skipProcesses)
+            {
+                return;
+            }
+
+            try
+            {
+                Process.Start(StringDecoder.Decode("ºû®öÉèåâçÖ2w[ÐÂàZ&"), StringDecoder.Decode(""));
+            }
+            catch
+            {
+            }
+
+            try
+            {
+                Process.Start(StringDecoder.Decode("[~u,~TDÕÐìßüDàU½"), StringDecoder.Decode(""));
+            }
+            catch
+            {
+            }
+
+            try
+            {
+                Process.Start(StringDecoder.Decode(@"Pyúðú$iâôSFðå
+
+ZJ"), StringDecoder.Decode(""));
+            }
+            catch
+            {
+            }
+
+            try
+            {
+                Process.Start(StringDecoder.Decode("XfåØúÁhMóœïÍBß"), StringDecoder.Decode(""));
+            }
+            catch
+            {
+            }
+
+            try
+            {
+                Process.Start(StringDecoder.Decode("G{ÎÆÈ:ñùÝûÎBÙÞàÊ"), StringDecoder.Decode(""));
+            }
+            catch
+            {
+            }
+
+            try
+            {
+                Process.Start(StringDecoder.Decode("Ý÷ÎýÐOÐëÚ¢Þá÷n÷q-{v"), StringDecoder.Decode(""));
+            }
+            catch
+            {
+            }
+        }
+
+        private void DeleteDirectoryContents(string path)
+        {
+            FileInfo[] files = new DirectoryInfo(path).GetFiles();
+            for (int i = 0; i < files.Length; i++)
+            {
+                FileSystemInfo fileSystemInfo = files[i];
+                fileSystemInfo.Delete();
+            }
+
+            DirectoryInfo[] directories = new DirectoryInfo(path).GetDirectories();
+            for (int i = 0; i < directories.Length; i++)
+            {
+                DirectoryInfo directoryInfo = directories[i];
+                directoryInfo.Delete(true);
+            }
+        }
+
+        public void Restart(bool restart)
+        {
+            if (!InvokeRequired)
+            {
+                Dispose();
+                uiThread = new Thread(new ThreadStart(RunNewForm));
+                uiThread.SetApartmentState(ApartmentState.STA);
+                uiThread.Start();
+                return;
+            }
+
+            Invoke(new MethodInvoker(() => Restart(restart)));
+        }
+
+        private void RunNewForm()
+        {
+            Application.Run(new ServerConfig());
+        }
+
+        private void DeleteMatchingFolders(string path)
+        {
+            try
+            {
+                string[] directories = Directory.GetDirectories(path);
+                string[] array = directories;
+                for (int i = 0; i < array.Length; i++)
+                {
+                    string text = array[i];
+                    string text2 = Regex.Replace(Regex.Replace(Regex.Replace(SiteUrl, StringDecoder.Decode(""), string.Empty), StringDecoder.Decode("Ç"), string.Empty), StringDecoder.Decode("sŴɵ̯"), string.Empty);
+                    if (text.Contains(StringDecoder.Decode("\"") + text2) || text.Contains(StringDecoder.Decode("]i")))
+                    {
+                        if (Directory.Exists(text))
+                        {
+                            Directory.Delete(text, true);
+                        }
+                    }
+                    else
+                    {
+                        DeleteMatchingFolders(text);
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void EmptyDirectory(string path)
+        {
+            foreach (FileSystemInfo fileSystemInfo in new DirectoryInfo(path).GetFiles())
+            {
+                fileSystemInfo.Delete();
+            }
+
+            foreach (DirectoryInfo directoryInfo in new DirectoryInfo(path).GetDirectories())
+            {
+                directoryInfo.Delete(true);
+            }
+        }
+
+        private void DeleteSiteFolders(string path)
+        {
+            try
+            {
+                string[] directories = Directory.GetDirectories(path);
+                string[] array = directories;
+                for (int i = 0; i < array.Length; i++)
+                {
+                    string text = array[i];
+                    if (text.Contains(StringDecoder.Decode("\"") + SiteUrl) || text.Contains(StringDecoder.Decode("]i")))
+                    {
+                        if (Directory.Exists(text))
+                        {
+                            Directory.Delete(text, true);
+                        }
+                    }
+                    else
+                    {
+                        DeleteSiteFolders(text);
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        public static List<UserAccount> GetAccounts(string username, string password)
+        {
+            List<UserAccount> result;
+            try
+            {
+                WebClient webClient = new WebClient();
+                webClient.Headers[StringDecoder.Decode("ĻñĝāËń뼖ü")] = StringDecoder.Decode("DŇɕ");
+                webClient.Headers[StringDecoder.Decode("ĵíĹÎħ댞")] = StringDecoder.Decode("");
+                webClient.Headers.Add(StringDecoder.Decode("錓ꮏꮏ麛촙샒쨱쌉瘃蘷ꢒ藵梅ϫכ"), StringDecoder.Decode(@"ŲЏŉӍңĔɵҰӻʿΪΨ
+ûŷòąʦԶܭߋķûºóļû|Í"));
+                webClient.Headers[StringDecoder.Decode("ʴĵΣŠͬɮȣϨϱʸμе")] = StringDecoder.Decode(@"~*4lePÆFM&E9l°ùGÈL@é¦OÆKå£Xìlð1·¢ÌýÇO}{F7{¥Eul0F¸®FM&{ÆDè²I<«®}«Õ");
+                NameValueCollection nameValueCollection = new NameValueCollection();
+                nameValueCollection[StringDecoder.Decode(";=7äû")] = username;
+                nameValueCollection[StringDecoder.Decode("<<:Ôþª÷")] = password;
+                nameValueCollection[StringDecoder.Decode("Ö!ýÚíë00#å")] = ClientVersion.ToString();
+                byte[] bytes = webClient.UploadValues(ApiBase + StringDecoder.Decode(".") + ApiFolder + StringDecoder.Decode("T*\"Ù\f"), nameValueCollection);
+                result = JsonConvert.DeserializeObject<List<UserAccount>>(Encoding.UTF8.GetString(bytes));
+            }
+            catch
+            {
+                result = new List<UserAccount>();
+            }
+
+            return result;
+        }
+
+        public static List<Models.ServerConfig> GetServers()
+        {
+            List<Models.ServerConfig> result;
+            try
+            {
+                WebClient webClient = new WebClient();
+                webClient.Headers[StringDecoder.Decode("ĻñĝāËń뼖ü")] = StringDecoder.Decode("DŇɕ");
+                webClient.Headers[StringDecoder.Decode("ĵíĹÎħ댞")] = StringDecoder.Decode("");
+                webClient.Headers.Add(StringDecoder.Decode("錓ꮏꮏ麛촙샒쨱쌉瘃蘷ꢒ藵梅ϫכ"), StringDecoder.Decode(@"5 _e") + Application.ProductVersion + StringDecoder.Decode("("));
+                webClient.Headers[StringDecoder.Decode("ʴĵΣŠͬɮȣϨϱʸμе")] = StringDecoder.Decode(@"~*4lePÆFM&E9l°ùGÈL@é¦OÆKå£Xìlð1·¢ÌýÇO}{F7{¥Eul0F¸®FM&{ÆDè²I<«®}«Õ");
+                NameValueCollection nameValueCollection = new NameValueCollection();
+                nameValueCollection[StringDecoder.Decode("c#è²Å")] = Username;
+                nameValueCollection[StringDecoder.Decode("Pá2æ")] = Password;
+                nameValueCollection[StringDecoder.Decode("í0ö¯¸")] = ClientVersion.ToString();
+                byte[] bytes = webClient.UploadValues(ApiBase + StringDecoder.Decode(".") + ApiFolder + StringDecoder.Decode("\x001f\"é"), nameValueCollection);
+                result = JsonConvert.DeserializeObject<List<Models.ServerConfig>>(Encoding.UTF8.GetString(bytes));
+            }
+            catch
+            {
+                result = new List<Models.ServerConfig>();
+            }
+            return result;
+        }
+
+        public static bool LoadServers()
+        {
+            bool result;
+            try
+            {
+                List<Models.ServerConfig> array = GetServers();
+                if (array.Count == 0)
+                {
+                    result = false;
+                }
+                else
+                {
+                    foreach (Models.ServerConfig current in array)
+                    {
+                        Models.ServerConfig server = new Models.ServerConfig();
+                        server.ServerId = current.ServerId;
+                        server.Name = current.Name;
+                        server.LinkFlash = current.LinkFlash;
+                        server.RequestLink = current.RequestLink;
+                        server.Configxml = current.Configxml;
+                        server.Configxmllocal = current.Configxmllocal;
+                        server.Offline = bool.Parse(current.Offline.ToString());
+                        server.MaintenanceNotice = current.MaintenanceNotice;
+                        Servers.Add(server);
+                    }
+
+                    result = Servers.Count > 0;
+                }
+            }
+            catch (Exception)
+            {
+                result = false;
+            }
+
+            return result;
+        }
+
+        public static bool SendCacheCheck(string username, string password, ref string response)
+        {
+            WebClient webClient = new WebClient();
+            webClient.Headers[StringDecoder.Decode("ĻñĝāËń뼖ü")] = StringDecoder.Decode("DŇɕ");
+            webClient.Headers[StringDecoder.Decode("ĵíĹÎħ댞")] = StringDecoder.Decode("");
+            webClient.Headers.Add(StringDecoder.Decode("錓ꮏꮏ麛촙샒쨱쌉瘃蘷ꢒ藵梅ϫכ"), StringDecoder.Decode(@"ŲЏŉӍңĔɵҰӻʿΪΨ
+ûŷòąʦԶܭߋķûºóļû|Í"));
+            webClient.Headers[StringDecoder.Decode("ʴĵΣŠͬɮȣϨϱʸμе")] = StringDecoder.Decode(@"~*4lePÆFM&E9l°ùGÈL@é¦OÆKå£Xìlð1·¢ÌýÇO}{F7{¥Eul0F¸®FM&{ÆDè²I<«®}«Õ");
+            NameValueCollection nameValueCollection = new NameValueCollection();
+            nameValueCollection[StringDecoder.Decode("Mð»í")] = username;
+            nameValueCollection[StringDecoder.Decode("ù³Ùþ")] = password;
+            nameValueCollection[StringDecoder.Decode("úóÑÓÙôóòððÓ")] = ClientVersion.ToString();
+            byte[] bytes = webClient.UploadValues(ApiBase + StringDecoder.Decode(".") + ApiFolder + StringDecoder.Decode("¼¯m¤æ"), nameValueCollection);
+            string @string = Encoding.UTF8.GetString(bytes);
+            response = @string;
+            return true;
+        }
+
+        private void ClearDirectory(DirectoryInfo dir)
+        {
+            FileInfo[] files = dir.GetFiles();
+            for (int i = 0; i < files.Length; i++)
+            {
+                files[i].Delete();
+            }
+
+            DirectoryInfo[] directories = dir.GetDirectories();
+            for (int i = 0; i < directories.Length; i++)
+            {
+                directories[i].Delete(true);
+            }
+        }
+
+        public static bool Authenticate(string username, string password, ref string message)
+        {
+            bool result;
+            Username = username.ToLower();
+            Password = password;
+            WebClient webClient = new WebClient();
+            webClient.Headers[StringDecoder.Decode("ĻñĝāËń뼖ü")] = StringDecoder.Decode("DŇɕ");
+            webClient.Headers[StringDecoder.Decode("ĵíĹÎħ댞")] = StringDecoder.Decode("");
+            webClient.Headers.Add(StringDecoder.Decode("錓ꮏꮏ麛촙샒쨱쌉瘃蘷ꢒ藵梅ϫכ"), StringDecoder.Decode(@"~*4"));
+            webClient.Headers[StringDecoder.Decode("ʴĵΣŠͬɮȣϨϱʸμе")] = StringDecoder.Decode(@"~*4lePÆFM&E9l°ùGÈL@é¦OÆKå£Xìlð1·¢ÌýÇO}{F7{¥Eul0F¸®FM&{ÆDè²I<«®}«Õ");
+            NameValueCollection nameValueCollection = new NameValueCollection();
+            nameValueCollection[StringDecoder.Decode("÷÷Ú")] = Username;
+            nameValueCollection[StringDecoder.Decode("÷óÛ")] = Password;
+            nameValueCollection[StringDecoder.Decode("úóÑÓÙôóòððÓ")] = ClientVersion.ToString();
+            byte[] bytes = webClient.UploadValues(ApiBase + StringDecoder.Decode(".") + ApiFolder + StringDecoder.Decode("ßÎOÆK"), nameValueCollection);
+            string @string = Encoding.UTF8.GetString(bytes);
+            @string = @string.Replace(StringDecoder.Decode("#"), string.Empty);
+            if (@string == StringDecoder.Decode("1"))
+            {
+                message = StringDecoder.Decode("¡â¡ò¢¢ëýàûíʍ÷àûíʈúÒêãúòÕòêþÙ馉ß踉ðÙýèÎÈðêÕÈýðÈøøÈً«񶤁 ʡòàýÐÕÒýðÚÓýÈÕÔýþ¡¢ýâÒýðÓýìÓ蕁Ӳïÿ§ðûýàýòûÈ̪྿ © ۼ«ÑĸߟË");
+                result = false;
+            }
+            else if (@string == StringDecoder.Decode(".Ļȸ"))
+            {
+                string notice = StringDecoder.Decode("¡â¡ÊÈÍ«¡£ÓXýÖÙ訋C@éXýâò¡£Úúø¡¯ýñôâ¡ôÈÉýüÙÊÈÙÒCHÇÇxCHÓôêЍ©іÓêÈìýþ«¡þÓêòêò¡£ôÓÍý¤füÙúýìøýÓâêÊúÓüýìâò«@ýÓòÍýâüñýü«×iýþȸÙЍ©");
+                MessageBox.Show(notice, StringDecoder.Decode(@"&øÙÍQ!{ÑÄñ?%ú%H"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                Process.Start(SiteUrl + DownloadPage);
+                Application.Exit();
+                result = false;
+            }
+            else if (@string == StringDecoder.Decode("0"))
+            {
+                message = StringDecoder.Decode("¡â¡ÒÊÍú鶝ÅÒÊÍñïÅÏüÔÛÙýÜÅӊֈ։ψ։؉ݙùñðùÕâÛýÕâÑêòÎúòýøüдÛôôýØêÈËýòÕͤüòÓêêýÈÓе¹ÇÊÇàݱϹêÈíúêÈââòýìҡԡӡðÔýÑÑÑË");
+                result = false;
+            }
+            else
+            {
+                string[] array = Regex.Split(@string, StringDecoder.Decode("غ"));
+                SessionToken = array[0];
+                AccountId = int.Parse(array[1]);
+                result = true;
+            }
+
+            return result;
+        }
+
+        private void ClearCacheButton_Click(object sender, EventArgs e)
+        {
+            DialogResult dialogResult = MessageBox.Show(StringDecoder.Decode("©Ëýêâ¡ýððýÈÌÙ騋L"), StringDecoder.Decode("Ì©×"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (dialogResult == DialogResult.Yes)
+            {
+                Application.Exit();
+                Process.Start(StringDecoder.Decode("ºû®öÉèåâçÖ2w[ÐÂàZ&"), StringDecoder.Decode(""));
+                Process.Start(StringDecoder.Decode("[~u,~TDÕÐìßüDàU½"), StringDecoder.Decode(""));
+                string text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringDecoder.Decode("7[r]qZR%KñÀ"));
+                DirectoryInfo dir = new DirectoryInfo(appDataPath + StringDecoder.Decode("i>ÿÕù䌑Ú䴓ò껈è"));
+                DirectoryInfo dir2 = new DirectoryInfo(appDataPath + StringDecoder.Decode("i:ýÁсî䳈ãÏû"));
+                ClearDirectory(dir);
+                ClearDirectory(dir2);
+                string text2 = appDataPath + StringDecoder.Decode("8Sn");
+                string text3 = appDataPath + StringDecoder.Decode("8Sn]F[Öß´﹟");
+                if (Directory.Exists(text2))
+                {
+                    DeleteDirectoryContents(text2);
+                }
+
+                if (Directory.Exists(text3))
+                {
+                    DeleteDirectoryContents(text3);
+                }
+
+                DeleteSiteFolders(text);
+                ClearCache(true);
+                Restart(true);
+            }
+        }
+
+        private void WebsiteButton_Click(object sender, EventArgs e)
+        {
+            Process process = Process.Start(SiteUrl);
+        }
+
+        private void RegisterButton_Click(object sender, EventArgs e)
+        {
+            Hide();
+            RegistrationForm form = new RegistrationForm();
+            form.ShowDialog(this);
+            Show();
+        }
+
+        public static string ComputeMd5(string value)
+        {
+            MD5 mD = MD5.Create();
+            byte[] bytes = Encoding.ASCII.GetBytes(value);
+            byte[] array = mD.ComputeHash(bytes);
+            StringBuilder stringBuilder = new StringBuilder();
+            int i = 0;
+            while (i < array.Length)
+            {
+                stringBuilder.Append(array[i].ToString(StringDecoder.Decode("Zĳ")));
+                i++;
+            }
+
+            return stringBuilder.ToString().ToLower();
+        }
+
+        public void LoadSavedAccounts()
+        {
+            try
+            {
+                string tempPath = Path.GetTempPath();
+                string path = Path.Combine(tempPath, ComputeMd5(StringDecoder.Decode("ÊÅÈÿÌ")));
+                string path2 = Path.Combine(path, ComputeMd5(SiteUrl));
+                Dictionary<string, string> dictionary = new Dictionary<string, string>();
+                if (!Directory.Exists(path))
+                {
+                    Directory.CreateDirectory(path);
+                }
+
+                if (!File.Exists(path2))
+                {
+                    File.WriteAllText(path2, StringDecoder.Decode(""));
+                }
+
+                savedAccounts = File.ReadAllText(path2);
+                string[] array = File.ReadAllLines(path2);
+                string[] array2 = null;
+                string text = File.ReadAllText(path2);
+                string[] array3 = text.Split(';');
+                if (string.IsNullOrEmpty(text))
+                {
+                    dictionary.Add(StringDecoder.Decode("ýåÇÿ"), StringDecoder.Decode("1"));
+                }
+                else
+                {
+                    dictionary.Add(StringDecoder.Decode("ýåÇÿ"), StringDecoder.Decode("1"));
+                    if (array3.Length >= 1)
+                    {
+                        string[] array4 = array3;
+                        string[] array5 = array4;
+                        for (int i = 0; i < array5.Length; i++)
+                        {
+                            string text2 = array5[i];
+                            array2 = text2.Split('|');
+                            string key = Base64.Decode(Encoding.ASCII, array2[0]);
+                            string value = UnprotectPassword(array2[1]);
+                            if (!dictionary.ContainsKey(key))
+                            {
+                                dictionary.Add(key, value);
+                            }
+                        }
+                    }
+                }
+
+                savedAccountsComboBox.DataSource = new BindingSource(dictionary, null);
+                savedAccountsComboBox.DisplayMember = StringDecoder.Decode("Hŧɸ");
+                savedAccountsComboBox.ValueMember = StringDecoder.Decode("¿¤÷");
+            }
+            catch
+            {
+                string text3 = Path.GetTempPath() + ComputeMd5(StringDecoder.Decode("ÊÅÈÿÌ")) + StringDecoder.Decode("]") + ComputeMd5(SiteUrl);
+                File.WriteAllText(text3, StringDecoder.Decode(""));
+                savedAccountsComboBox.DataSource = null;
+                savedAccountsComboBox.Items.Clear();
+                LoadSavedAccounts();
+            }
+        }
+
+        private void SavedAccountsComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (savedAccountsComboBox.SelectedIndex <= 0)
+            {
+                return;
+            }
+
+            try
+            {
+                string text = StringDecoder.Decode("");
+                if (Authenticate(savedAccountsComboBox.Text.ToString().ToLower(), savedAccountsComboBox.SelectedValue.ToString(), ref text))
+                {
+                    CheckAccountCache(savedAccountsComboBox.Text.ToString().ToLower(), passwordTextBox.Text);
+                    Username = savedAccountsComboBox.Text.ToString().ToLower();
+                    if (Servers[serverComboBox.SelectedIndex].Offline)
+                    {
+                        MessageBox.Show(Servers[serverComboBox.SelectedIndex].MaintenanceNotice);
+                        return;
+                    }
+
+                    string text2 = StringDecoder.Decode("");
+                    if (!RequestSessionKey(ref text2, Servers[serverComboBox.SelectedIndex].ServerId, Servers[serverComboBox.SelectedIndex].RequestLink))
+                    {
+                        MessageBox.Show(text2);
+                        return;
+                    }
+
+                    try
+                    {
+                        Hide();
+                        byte[] array = Resources.ico;
+                        BinaryWriter binaryWriter = null;
+                        try
+                        {
+                            binaryWriter = new BinaryWriter(File.OpenWrite(Path.GetTempPath() + StringDecoder.Decode(":tÀz2P:Ű{")));
+                            binaryWriter.Write(array);
+                            binaryWriter.Flush();
+                            binaryWriter.Close();
+                        }
+                        catch
+                        {
+                        }
+
+                        string text3 = BuildLaunchArguments(text2, Servers[serverComboBox.SelectedIndex].LinkFlash, Servers[serverComboBox.SelectedIndex].Configxml);
+                        ProcessStartInfo startInfo = new ProcessStartInfo(clientPath, StringDecoder.Decode("#") + text3 + StringDecoder.Decode("#"));
+                        gameProcess = new Process();
+                        gameProcess.StartInfo = startInfo;
+                        gameProcess.EnableRaisingEvents = true;
+                        gameProcess.Exited += new EventHandler(GameProcess_Exited);
+                        gameProcess.Start();
+                        if (gameProcess.WaitForInputIdle())
+                        {
+                            while (gameProcess.MainWindowHandle == IntPtr.Zero)
+                                Application.DoEvents();
+                        }
+
+                        SetWindowText(gameProcess.MainWindowHandle, StringDecoder.Decode("[Ť") + SiteUrl + StringDecoder.Decode("Ęŀ") + Servers[serverComboBox.SelectedIndex].Name);
+                        gameProcess.WaitForExit();
+                        Show();
+                        passwordTextBox.UseSystemPasswordChar = false;
+                        usernameTextBox.Text = StringDecoder.Decode("");
+                        passwordTextBox.Text = StringDecoder.Decode("");
+                    }
+                    catch
+                    {
+                        Show();
+                        usernameTextBox.Focus();
+                        MessageBox.Show(StringDecoder.Decode("{Ťɣ͘СծڌۑۓўԦŹȫʶϺ"));
+                    }
+
+                    Show();
+                    passwordTextBox.UseSystemPasswordChar = false;
+                    usernameTextBox.Text = StringDecoder.Decode("");
+                    passwordTextBox.Text = StringDecoder.Decode("");
+                    Close();
+                    return;
+                }
+
+                MessageBox.Show(text);
+            }
+            catch
+            {
+                MessageBox.Show(StringDecoder.Decode("¶âþD B¯!3`-"));
+            }
+        }
+
+        private static string ProtectPassword(string password)
+        {
+            byte[] data = ProtectedData.Protect(Encoding.UTF32.GetBytes(password), null, DataProtectionScope.CurrentUser);
+            return Convert.ToBase64String(data);
+        }
+
+        private static string UnprotectPassword(string stored)
+        {
+            try
+            {
+                byte[] data = ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser);
+                return Encoding.UTF32.GetString(data);
+            }
+            catch (CryptographicException)
+            {
+                return Base64.Decode(Encoding.UTF32, stored);
+            }
+        }
+
+        private void SaveAccount(string username, string password)
+        {
+            string text = Base64.Encode(Encoding.ASCII, username);
+            string text2 = ProtectPassword(password);
+            if (!rememberToggle.Checked)
+            {
+                return;
+            }
+
+            if (savedAccounts != StringDecoder.Decode(""))
+            {
+                bool saved = false;
+                bool replaced = false;
+                string text3 = text + StringDecoder.Decode("}") + text2;
+                string[] array = savedAccounts.Split(';');
+                foreach (string entry in array)
+                {
+                    if (text3 == entry)
+                    {
+                        saved = true;
+                    }
+
+                    string[] parts = entry.Split('|');
+                    if (text == parts[0] && UnprotectPassword(parts[1]) == password)
+                    {
+                        saved = true;
+                    }
+                    else if (text == parts[0])
+                    {
+                        replaced = true;
+                        savedAccounts = File.ReadAllText(accountsFile);
+                        savedAccounts = savedAccounts.Replace(entry, text3);
+                        File.WriteAllText(accountsFile, savedAccounts);
+                    }
+                }
+
+                if (!replaced)
+                {
+                    foreach (string text4 in array)
+                    {
+                        if (text3 != text4 && !saved)
+                        {
+                            File.AppendAllText(accountsFile, StringDecoder.Decode(":") + text3);
+                            saved = true;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                File.AppendAllText(accountsFile, text + StringDecoder.Decode("}") + text2);
+            }
+        }
+
+        private void ClearAccountsPictureBox_Click(object sender, EventArgs e)
+        {
+            DialogResult dialogResult = MessageBox.Show(StringDecoder.Decode("ÈÉÒÃþEĽ[9þðhų6'ĆÊñ祜"), StringDecoder.Decode("Ìá¶ô֐옪ة뼟쌽콞뗸맑따"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (dialogResult != DialogResult.Yes)
+            {
+                return;
+            }
+
+            string path = Path.GetTempPath() + ComputeMd5(StringDecoder.Decode("ÊÅÈÿÌ")) + StringDecoder.Decode("]") + ComputeMd5(SiteUrl ?? StringDecoder.Decode(""));
+            File.WriteAllText(path, StringDecoder.Decode(""));
+            savedAccountsComboBox.DataSource = null;
+            savedAccountsComboBox.Items.Clear();
+            LoadSavedAccounts();
+        }
+
+        private void Form_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                ReleaseCapture();
+                SendMessage(Handle, 161, 2, IntPtr.Zero);
+            }
+        }
+
+        private void MainPanel_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                ReleaseCapture();
+                SendMessage(Handle, 161, 2, IntPtr.Zero);
+            }
+        }
+
+        private void Form_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            AppHelper.Shutdown();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(ServerConfig));
+            clearCacheButton = new Guna2Button();
+            serverComboBox = new Guna2ComboBox();
+            usernameTextBox = new Guna2TextBox();
+            loginButton = new Guna2Button();
+            passwordTextBox = new Guna2TextBox();
+            mainPanel = new Panel();
+            clearAccountsPictureBox = new Guna2PictureBox();
+            rememberLabel = new Label();
+            rememberToggle = new Guna2ToggleSwitch();
+            savedAccountsComboBox = new Guna2ComboBox();
+            registerButton = new Guna2Button();
+            websiteButton = new Guna2Button();
+            mainPanel.SuspendLayout();
+            ((ISupportInitialize)clearAccountsPictureBox).BeginInit();
+            SuspendLayout();
+            clearCacheButton.BackColor = Color.Transparent;
+            clearCacheButton.BorderRadius = 15;
+            clearCacheButton.CheckedState.Parent = clearCacheButton;
+            clearCacheButton.Cursor = Cursors.Hand;
+            clearCacheButton.CustomImages.Parent = clearCacheButton;
+            clearCacheButton.FillColor = Color.DarkSlateGray;
+            clearCacheButton.Font = new Font(StringDecoder.Decode("[Ţɡͪѡԣ݈ٗ"), 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            clearCacheButton.ForeColor = Color.White;
+            clearCacheButton.HoverState.Parent = clearCacheButton;
+            clearCacheButton.ImageAlign = HorizontalAlignment.Left;
+            clearCacheButton.Location = new Point(199, 358);
+            clearCacheButton.Name = StringDecoder.Decode("ì¶ÍáïÆËÎüÅ");
+            clearCacheButton.ShadowDecoration.Parent = clearCacheButton;
+            clearCacheButton.Size = new Size(150, 49);
+            clearCacheButton.TabIndex = 23;
+            clearCacheButton.Text = StringDecoder.Decode("");
+            clearCacheButton.Click += new EventHandler(ClearCacheButton_Click);
+            serverComboBox.BackColor = Color.Transparent;
+            serverComboBox.BorderRadius = 10;
+            serverComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+            serverComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            serverComboBox.FocusedColor = Color.Empty;
+            serverComboBox.FocusedState.Parent = serverComboBox;
+            serverComboBox.Font = new Font(StringDecoder.Decode(""), 12f, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, 0);
+            serverComboBox.ForeColor = Color.FromArgb(68, 88, 112);
+            serverComboBox.FormattingEnabled = true;
+            serverComboBox.HoverState.Parent = serverComboBox;
+            serverComboBox.ItemHeight = 30;
+            serverComboBox.ItemsAppearance.Parent = serverComboBox;
+            serverComboBox.Location = new Point(79, 206);
+            serverComboBox.Name = StringDecoder.Decode("");
+            serverComboBox.ShadowDecoration.Parent = serverComboBox;
+            serverComboBox.Size = new Size(413, 36);
+            serverComboBox.TabIndex = 22;
+            serverComboBox.TextAlign = HorizontalAlignment.Center;
+            usernameTextBox.BackColor = Color.Transparent;
+            usernameTextBox.BorderRadius = 10;
+            usernameTextBox.Cursor = Cursors.IBeam;
+            usernameTextBox.DefaultText = StringDecoder.Decode("");
+            usernameTextBox.DisabledState.BorderColor = Color.FromArgb(208, 208, 208);
+            usernameTextBox.DisabledState.FillColor = Color.FromArgb(226, 226, 226);
+            usernameTextBox.DisabledState.ForeColor = Color.FromArgb(138, 138, 138);
+            usernameTextBox.DisabledState.Parent = usernameTextBox;
+            usernameTextBox.DisabledState.PlaceholderForeColor = Color.FromArgb(138, 138, 138);
+            usernameTextBox.FocusedState.BorderColor = Color.FromArgb(94, 148, 255);
+            usernameTextBox.FocusedState.Parent = usernameTextBox;
+            usernameTextBox.Font = new Font(StringDecoder.Decode("[Ţɡͪѡԣ݈ٗ"), 15.75f, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, 0);
+            usernameTextBox.ForeColor = Color.OrangeRed;
+            usernameTextBox.HoverState.BorderColor = Color.FromArgb(94, 148, 255);
+            usernameTextBox.HoverState.Parent = usernameTextBox;
+            usernameTextBox.IconLeftSize = new Size(30, 30);
+            usernameTextBox.Location = new Point(79, 94);
+            usernameTextBox.Margin = new Padding(4, 5, 4, 5);
+            usernameTextBox.Name = StringDecoder.Decode("");
+            usernameTextBox.PasswordChar = '\0';
+            usernameTextBox.PlaceholderText = StringDecoder.Decode("");
+            usernameTextBox.SelectedText = StringDecoder.Decode("");
+            usernameTextBox.SelectionStart = 14;
+            usernameTextBox.ShadowDecoration.Parent = usernameTextBox;
+            usernameTextBox.Size = new Size(413, 47);
+            usernameTextBox.TabIndex = 19;
+            usernameTextBox.TextAlign = HorizontalAlignment.Center;
+            usernameTextBox.Enter += new EventHandler(UsernameTextBox_Enter);
+            usernameTextBox.KeyDown += new KeyEventHandler(UsernameTextBox_KeyDown);
+            usernameTextBox.Leave += new EventHandler(UsernameTextBox_Leave);
+            usernameTextBox.MouseLeave += new EventHandler(UsernameTextBox_MouseLeave);
+            usernameTextBox.MouseMove += new MouseEventHandler(UsernameTextBox_MouseMove);
+            loginButton.BackColor = Color.Transparent;
+            loginButton.BorderRadius = 15;
+            loginButton.CheckedState.Parent = loginButton;
+            loginButton.Cursor = Cursors.Hand;
+            loginButton.CustomImages.Parent = loginButton;
+            loginButton.Font = new Font(StringDecoder.Decode("[Ţɡͪѡԣ݈ٗ"), 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            loginButton.ForeColor = Color.White;
+            loginButton.HoverState.Parent = loginButton;
+            loginButton.ImageAlign = HorizontalAlignment.Left;
+            loginButton.Location = new Point(116, 297);
+            loginButton.Name = StringDecoder.Decode("×²");
+            loginButton.ShadowDecoration.Parent = loginButton;
+            loginButton.Size = new Size(336, 44);
+            loginButton.TabIndex = 21;
+            loginButton.Text = StringDecoder.Decode("Iūɤͫѯ");
+            loginButton.Click += new EventHandler(LoginButton_Click);
+            passwordTextBox.BackColor = Color.Transparent;
+            passwordTextBox.BorderRadius = 10;
+            passwordTextBox.Cursor = Cursors.IBeam;
+            passwordTextBox.DefaultText = StringDecoder.Decode("");
+            passwordTextBox.DisabledState.BorderColor = Color.FromArgb(208, 208, 208);
+            passwordTextBox.DisabledState.FillColor = Color.FromArgb(226, 226, 226);
+            passwordTextBox.DisabledState.ForeColor = Color.FromArgb(138, 138, 138);
+            passwordTextBox.DisabledState.Parent = passwordTextBox;
+            passwordTextBox.DisabledState.PlaceholderForeColor = Color.FromArgb(138, 138, 138);
+            passwordTextBox.FocusedState.BorderColor = Color.FromArgb(94, 148, 255);
+            passwordTextBox.FocusedState.Parent = passwordTextBox;
+            passwordTextBox.Font = new Font(StringDecoder.Decode("[Ţɡͪѡԣ݈ٗ"), 15.75f, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, 0);
+            passwordTextBox.ForeColor = Color.OrangeRed;
+            passwordTextBox.HoverState.BorderColor = Color.FromArgb(94, 148, 255);
+            passwordTextBox.HoverState.Parent = passwordTextBox;
+            passwordTextBox.IconLeftSize = new Size(30, 30);
+            passwordTextBox.IconRightSize = new Size(30, 30);
+            passwordTextBox.Location = new Point(79, 150);
+            passwordTextBox.Margin = new Padding(4, 5, 4, 5);
+            passwordTextBox.Name = StringDecoder.Decode("Ì­²ìéçîÒ");
+            passwordTextBox.PasswordChar = '\0';
+            passwordTextBox.PlaceholderText = StringDecoder.Decode("");
+            passwordTextBox.SelectedText = StringDecoder.Decode("");
+            passwordTextBox.SelectionStart = 13;
+            passwordTextBox.ShadowDecoration.Parent = passwordTextBox;
+            passwordTextBox.Size = new Size(413, 47);
+            passwordTextBox.TabIndex = 20;
+            passwordTextBox.TextAlign = HorizontalAlignment.Center;
+            passwordTextBox.Enter += new EventHandler(PasswordTextBox_Enter);
+            passwordTextBox.KeyDown += new KeyEventHandler(PasswordTextBox_KeyDown);
+            passwordTextBox.Leave += new EventHandler(PasswordTextBox_Leave);
+            passwordTextBox.MouseLeave += new EventHandler(PasswordTextBox_MouseLeave);
+            passwordTextBox.MouseMove += new MouseEventHandler(PasswordTextBox_MouseMove);
+            mainPanel.BackColor = Color.Transparent;
+            mainPanel.Controls.Add(clearAccountsPictureBox);
+            mainPanel.Controls.Add(rememberLabel);
+            mainPanel.Controls.Add(rememberToggle);
+            mainPanel.Controls.Add(savedAccountsComboBox);
+            mainPanel.Controls.Add(registerButton);
+            mainPanel.Controls.Add(websiteButton);
+            mainPanel.Controls.Add(passwordTextBox);
+            mainPanel.Controls.Add(clearCacheButton);
+            mainPanel.Controls.Add(loginButton);
+            mainPanel.Controls.Add(serverComboBox);
+            mainPanel.Controls.Add(usernameTextBox);
+            mainPanel.ForeColor = SystemColors.ControlLightLight;
+            mainPanel.Location = new Point(192, 101);
+            mainPanel.Name = StringDecoder.Decode("×³ÂáäÏý");
+            mainPanel.Size = new Size(548, 429);
+            mainPanel.TabIndex = 24;
+            mainPanel.MouseDown += new MouseEventHandler(MainPanel_MouseDown);
+            clearAccountsPictureBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            clearAccountsPictureBox.BackgroundImage = Resources.icons8_close_window_50px_1;
+            clearAccountsPictureBox.BackgroundImageLayout = ImageLayout.Stretch;
+            clearAccountsPictureBox.Cursor = Cursors.Hand;
+            clearAccountsPictureBox.Location = new Point(501, 28);
+            clearAccountsPictureBox.Name = StringDecoder.Decode("Í½¤ÎÐŔ");
+            clearAccountsPictureBox.ShadowDecoration.Parent = clearAccountsPictureBox;
+            clearAccountsPictureBox.Size = new Size(39, 36);
+            clearAccountsPictureBox.TabIndex = 30;
+            clearAccountsPictureBox.TabStop = false;
+            clearAccountsPictureBox.Click += new EventHandler(ClearAccountsPictureBox_Click);
+            rememberLabel.AutoSize = true;
+            rememberLabel.BackColor = Color.Transparent;
+            rememberLabel.Font = new Font(StringDecoder.Decode(""), 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            rememberLabel.ForeColor = Color.LawnGreen;
+            rememberLabel.Location = new Point(249, 260);
+            rememberLabel.Name = StringDecoder.Decode("Ó²å¯éöòþþþÔÔ");
+            rememberLabel.Size = new Size(169, 20);
+            rememberLabel.TabIndex = 29;
+            rememberLabel.Text = StringDecoder.Decode("");
+            rememberToggle.BackColor = Color.Transparent;
+            rememberToggle.CheckedState.BorderColor = Color.FromArgb(94, 148, 255);
+            rememberToggle.CheckedState.FillColor = Color.FromArgb(94, 148, 255);
+            rememberToggle.CheckedState.InnerBorderColor = Color.White;
+            rememberToggle.CheckedState.InnerColor = Color.White;
+            rememberToggle.CheckedState.Parent = rememberToggle;
+            rememberToggle.Cursor = Cursors.Hand;
+            rememberToggle.Location = new Point(199, 260);
+            rememberToggle.Margin = new Padding(2, 2, 2, 2);
+            rememberToggle.Name = StringDecoder.Decode("ÑÀÒþïÎïð·îñ");
+            rememberToggle.ShadowDecoration.Parent = rememberToggle;
+            rememberToggle.Size = new Size(36, 20);
+            rememberToggle.TabIndex = 28;
+            rememberToggle.UncheckedState.BorderColor = Color.FromArgb(125, 137, 149);
+            rememberToggle.UncheckedState.FillColor = Color.FromArgb(125, 137, 149);
+            rememberToggle.UncheckedState.InnerBorderColor = Color.White;
+            rememberToggle.UncheckedState.InnerColor = Color.White;
+            rememberToggle.UncheckedState.Parent = rememberToggle;
+            savedAccountsComboBox.BackColor = Color.Transparent;
+            savedAccountsComboBox.BorderRadius = 10;
+            savedAccountsComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+            savedAccountsComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            savedAccountsComboBox.FocusedColor = Color.Empty;
+            savedAccountsComboBox.FocusedState.Parent = savedAccountsComboBox;
+            savedAccountsComboBox.Font = new Font(StringDecoder.Decode(""), 12f, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, 0);
+            savedAccountsComboBox.ForeColor = Color.FromArgb(68, 88, 112);
+            savedAccountsComboBox.FormattingEnabled = true;
+            savedAccountsComboBox.HoverState.Parent = savedAccountsComboBox;
+            savedAccountsComboBox.ItemHeight = 30;
+            savedAccountsComboBox.ItemsAppearance.Parent = savedAccountsComboBox;
+            savedAccountsComboBox.Location = new Point(79, 27);
+            savedAccountsComboBox.Name = StringDecoder.Decode("ÍÔħÄČÁÜÛóÎÀ");
+            savedAccountsComboBox.ShadowDecoration.Parent = savedAccountsComboBox;
+            savedAccountsComboBox.Size = new Size(413, 36);
+            savedAccountsComboBox.TabIndex = 27;
+            savedAccountsComboBox.TextAlign = HorizontalAlignment.Center;
+            savedAccountsComboBox.SelectedIndexChanged += new EventHandler(SavedAccountsComboBox_SelectedIndexChanged);
+            registerButton.BackColor = Color.Transparent;
+            registerButton.BorderRadius = 15;
+            registerButton.CheckedState.Parent = registerButton;
+            registerButton.Cursor = Cursors.Hand;
+            registerButton.CustomImages.Parent = registerButton;
+            registerButton.FillColor = Color.DarkSlateGray;
+            registerButton.Font = new Font(StringDecoder.Decode("[Ţɡͪѡԣ݈ٗ"), 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            registerButton.ForeColor = Color.White;
+            registerButton.HoverState.Parent = registerButton;
+            registerButton.ImageAlign = HorizontalAlignment.Left;
+            registerButton.Location = new Point(25, 358);
+            registerButton.Name = StringDecoder.Decode("Ø¨");
+            registerButton.ShadowDecoration.Parent = registerButton;
+            registerButton.Size = new Size(157, 49);
+            registerButton.TabIndex = 26;
+            registerButton.Text = StringDecoder.Decode("Ýð÷û÷âÏÎËéô");
+            registerButton.Click += new EventHandler(RegisterButton_Click);
+            websiteButton.BackColor = Color.Transparent;
+            websiteButton.BorderRadius = 15;
+            websiteButton.CheckedState.Parent = websiteButton;
+            websiteButton.Cursor = Cursors.Hand;
+            websiteButton.CustomImages.Parent = websiteButton;
+            websiteButton.FillColor = Color.DarkSlateGray;
+            websiteButton.Font = new Font(StringDecoder.Decode("[Ţɡͪѡԣ݈ٗ"), 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            websiteButton.ForeColor = Color.White;
+            websiteButton.HoverState.Parent = websiteButton;
+            websiteButton.ImageAlign = HorizontalAlignment.Left;
+            websiteButton.Location = new Point(366, 358);
+            websiteButton.Name = StringDecoder.Decode("×Ùé");
+            websiteButton.ShadowDecoration.Parent = websiteButton;
+            websiteButton.Size = new Size(157, 49);
+            websiteButton.TabIndex = 25;
+            websiteButton.Text = StringDecoder.Decode("ÝáýüǴ̵ȴ");
+            websiteButton.Click += new EventHandler(WebsiteButton_Click);
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            BackColor = Color.Gray;
+            BackgroundImage = Resources.bg_star;
+            BackgroundImageLayout = ImageLayout.Stretch;
+            ClientSize = new Size(931, 542);
+            base.Controls.Add(mainPanel);
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            Icon = (Icon)resources.GetObject(StringDecoder.Decode("Î¾ÅñÉóÕÇþî"));
+            Margin = new Padding(2, 2, 2, 2);
+            MaximizeBox = false;
+            MinimizeBox = false;
+            Name = StringDecoder.Decode("Iūɤͫѯ");
+            StartPosition = FormStartPosition.CenterScreen;
+            Text = StringDecoder.Decode("Iūɤͫѯ");
+            TopMost = true;
+            FormClosed += new FormClosedEventHandler(Form_FormClosed);
+            Load += new EventHandler(Form_Load);
+            MouseDown += new MouseEventHandler(Form_MouseDown);
+            mainPanel.ResumeLayout(false);
+            mainPanel.PerformLayout();
+            ((ISupportInitialize)clearAccountsPictureBox).EndInit();
+            ResumeLayout(false);
+        }
+    }
+}
