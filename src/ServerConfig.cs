@@ -394,16 +394,16 @@ namespace Launcher
 
         public static string SanitizeInput(string input)
         {
-            input.Trim();
-            input.Replace(StringDecoder.Decode("&"), StringDecoder.Decode(""));
-            input.Replace(StringDecoder.Decode("/"), StringDecoder.Decode(""));
-            input.Replace(StringDecoder.Decode("."), StringDecoder.Decode(""));
-            input.Replace(StringDecoder.Decode("]"), StringDecoder.Decode(""));
-            input.Replace(StringDecoder.Decode("!"), StringDecoder.Decode(""));
-            input.Replace(StringDecoder.Decode("<"), StringDecoder.Decode(""));
-            input.Replace(StringDecoder.Decode("?"), StringDecoder.Decode(""));
-            input.Replace(StringDecoder.Decode("="), StringDecoder.Decode(""));
-            input.Replace(StringDecoder.Decode(" "), StringDecoder.Decode(""));
+            input = input.Trim();
+            input = input.Replace(StringDecoder.Decode("&"), StringDecoder.Decode(""));
+            input = input.Replace(StringDecoder.Decode("/"), StringDecoder.Decode(""));
+            input = input.Replace(StringDecoder.Decode("."), StringDecoder.Decode(""));
+            input = input.Replace(StringDecoder.Decode("]"), StringDecoder.Decode(""));
+            input = input.Replace(StringDecoder.Decode("!"), StringDecoder.Decode(""));
+            input = input.Replace(StringDecoder.Decode("<"), StringDecoder.Decode(""));
+            input = input.Replace(StringDecoder.Decode("?"), StringDecoder.Decode(""));
+            input = input.Replace(StringDecoder.Decode("="), StringDecoder.Decode(""));
+            input = input.Replace(StringDecoder.Decode(" "), StringDecoder.Decode(""));
             return input;
         }
 
