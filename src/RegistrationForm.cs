@@ -1,6 +1,12 @@
+using System;
+using System.Collections.Specialized;
 using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Text;
 using System.Windows.Forms;
 using Guna.UI2.WinForms;
+using Launcher;
 using Launcher.Properties;
 
 namespace App.Registration
@@ -26,6 +32,48 @@ namespace App.Registration
             InitializeComponent();
         }
 
+        public static bool Register(string username, string password, string email, string phone, ref string message)
+        {
+            username = ServerConfig.SanitizeInput(username).ToLower();
+            if (username == "" || password == "" || email == "" || phone == "")
+            {
+                message = "Fill in the user name, password, e-mail and phone.";
+                return false;
+            }
+
+            bool result;
+            try
+            {
+                WebClient webClient = new WebClient();
+                NameValueCollection nameValueCollection = new NameValueCollection();
+                nameValueCollection["UserName"] = username;
+                nameValueCollection["Password"] = password;
+                nameValueCollection["Email"] = email;
+                nameValueCollection["Phone"] = phone;
+                byte[] bytes = webClient.UploadValues(ServerConfig.ApiBase + "/" + ServerConfig.ApiFolder + "register", nameValueCollection);
+                message = Encoding.UTF8.GetString(bytes);
+                result = true;
+            }
+            catch (WebException ex)
+            {
+                message = ex.Response == null ? ex.Message : new StreamReader(ex.Response.GetResponseStream()).ReadToEnd();
+                result = false;
+            }
+
+            return result;
+        }
+
+        private void RegisterButton_Click(object sender, EventArgs e)
+        {
+            string message = "";
+            bool registered = Register(usernameTextBox.Text, passwordTextBox.Text, emailTextBox.Text, phoneTextBox.Text, ref message);
+            MessageBox.Show(message);
+            if (registered)
+            {
+                Close();
+            }
+        }
+
         private Guna2TextBox AddField(string caption, int row)
         {
             Label label = new Label();
@@ -45,6 +93,21 @@ namespace App.Registration
             return textBox;
         }
 
+        private Guna2Button AddButton(string text, int column)
+        {
+            Guna2Button button = new Guna2Button();
+            button.BorderRadius = 15;
+            button.Cursor = Cursors.Hand;
+            button.FillColor = Color.DarkSlateGray;
+            button.ForeColor = Color.White;
+            button.Location = new Point(60 + column * 180, 260);
+            button.Size = new Size(157, 49);
+            button.TabIndex = 4 + column;
+            button.Text = text;
+            mainPanel.Controls.Add(button);
+            return button;
+        }
+
         private void InitializeComponent()
         {
             mainPanel = new Panel();
@@ -58,27 +121,10 @@ namespace App.Registration
             passwordTextBox.UseSystemPasswordChar = true;
             emailTextBox = AddField("E-mail", 2);
             phoneTextBox = AddField("Phone", 3);
-            registerButton = new Guna2Button();
-            registerButton.BorderRadius = 15;
-            registerButton.Cursor = Cursors.Hand;
-            registerButton.FillColor = Color.DarkSlateGray;
-            registerButton.ForeColor = Color.White;
-            registerButton.Location = new Point(60, 260);
-            registerButton.Size = new Size(157, 49);
-            registerButton.TabIndex = 4;
-            registerButton.Text = "Register";
-            closeButton = new Guna2Button();
-            closeButton.BorderRadius = 15;
-            closeButton.Cursor = Cursors.Hand;
+            registerButton = AddButton("Register", 0);
+            registerButton.Click += new EventHandler(RegisterButton_Click);
+            closeButton = AddButton("Close", 1);
             closeButton.DialogResult = DialogResult.Cancel;
-            closeButton.FillColor = Color.DarkSlateGray;
-            closeButton.ForeColor = Color.White;
-            closeButton.Location = new Point(240, 260);
-            closeButton.Size = new Size(157, 49);
-            closeButton.TabIndex = 5;
-            closeButton.Text = "Close";
-            mainPanel.Controls.Add(registerButton);
-            mainPanel.Controls.Add(closeButton);
             BackColor = Color.Gray;
             BackgroundImage = Resources.bg_star;
             BackgroundImageLayout = ImageLayout.Stretch;

@@ -50,7 +50,7 @@ namespace Launcher
 
         public static string Password = "";
 
-        public static string SiteUrl = "";
+        public static string SiteUrl = Settings.Default.SiteUrl;
 
         public static string ApiBase = "";
 

@@ -11,5 +11,14 @@ namespace Launcher.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8080/")]
+        public string SiteUrl {
+            get {
+                return ((string)(this["SiteUrl"]));
+            }
+        }
     }
 }
