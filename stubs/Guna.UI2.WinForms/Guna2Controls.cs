@@ -25,11 +25,6 @@ namespace Guna.UI2.WinForms
 
     public class Guna2Button : Button
     {
-        public Guna2Button()
-        {
-            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-        }
-
         public int BorderRadius { get; set; }
 
         public Color FillColor { get; set; } = Color.FromArgb(94, 148, 255);
