@@ -16,6 +16,9 @@ namespace Launcher.Properties {
         internal Resources() {
         }
         
+        /// <summary>
+        ///   Trả về thực thể ResourceManager được lưu trong bộ nhớ đệm bởi lớp này.
+        /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
@@ -27,9 +30,6 @@ namespace Launcher.Properties {
             }
         }
         
-        /// <summary>
-        ///   Trả về thực thể ResourceManager được lưu trong bộ nhớ đệm bởi lớp này.
-        /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Globalization.CultureInfo Culture {
             get {
