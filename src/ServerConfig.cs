@@ -349,6 +349,7 @@ namespace Launcher
                         gameProcess = new Process();
                         gameProcess.StartInfo = startInfo;
                         gameProcess.EnableRaisingEvents = true;
+                        gameProcess.SynchronizingObject = this;
                         gameProcess.Exited += new EventHandler(GameProcess_Exited);
                         gameProcess.Start();
                         if (gameProcess.WaitForInputIdle())
@@ -782,6 +783,7 @@ ZJ"), StringDecoder.Decode(""));
             bool result;
             try
             {
+                Servers.Clear();
                 List<Models.ServerConfig> array = GetServers();
                 if (array.Count == 0)
                 {
@@ -1027,7 +1029,7 @@ ZJ"), StringDecoder.Decode(""));
                 string text = StringDecoder.Decode("");
                 if (Authenticate(savedAccountsComboBox.Text.ToString().ToLower(), savedAccountsComboBox.SelectedValue.ToString(), ref text))
                 {
-                    CheckAccountCache(savedAccountsComboBox.Text.ToString().ToLower(), passwordTextBox.Text);
+                    CheckAccountCache(savedAccountsComboBox.Text.ToString().ToLower(), savedAccountsComboBox.SelectedValue.ToString());
                     Username = savedAccountsComboBox.Text.ToString().ToLower();
                     if (Servers[serverComboBox.SelectedIndex].Offline)
                     {
@@ -1063,6 +1065,7 @@ ZJ"), StringDecoder.Decode(""));
                         gameProcess = new Process();
                         gameProcess.StartInfo = startInfo;
                         gameProcess.EnableRaisingEvents = true;
+                        gameProcess.SynchronizingObject = this;
                         gameProcess.Exited += new EventHandler(GameProcess_Exited);
                         gameProcess.Start();
                         if (gameProcess.WaitForInputIdle())
