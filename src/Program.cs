@@ -11,14 +11,13 @@ namespace Launcher
         [STAThread]
         private static void Main()
         {
-            bool needsElevation = !Program.IsAdministrator();
-            if (needsElevation)
+            if (!IsAdministrator())
             {
-                string mainModule = Process.GetCurrentProcess().MainModule.FileName;
+                string executablePath = Process.GetCurrentProcess().MainModule.FileName;
                 string arguments = string.Join(StringDecoder.Decode("!"), Environment.GetCommandLineArgs().Skip(1).Select((string arg) => StringDecoder.Decode("#") + arg.Replace(StringDecoder.Decode("#"), StringDecoder.Decode(" ģ")) + StringDecoder.Decode("#")));
                 try
                 {
-                    Process.Start(new ProcessStartInfo(mainModule)
+                    Process.Start(new ProcessStartInfo(executablePath)
                     {
                         UseShellExecute = true,
                         Verb = StringDecoder.Decode("wűɭͣѲ"),
