@@ -40,7 +40,7 @@ namespace Launcher
 
         public static int ClientVersion = 1114;
 
-        public static string Username = "".ToLower();
+        public static string Username = "";
 
         private string appDataPath;
 
@@ -277,8 +277,7 @@ namespace Launcher
 
         private void KillChildProcess()
         {
-            bool flag = ChildProcess != null;
-            if (!flag)
+            if (ChildProcess == null)
             {
                 return;
             }
@@ -295,7 +294,7 @@ namespace Launcher
         private void Login()
         {
             string text = SanitizeInput(usernameTextBox.Text).ToLower();
-            if (text.ToLower() == StringDecoder.Decode("") || usernameTextBox.Text == StringDecoder.Decode(""))
+            if (text == StringDecoder.Decode("") || usernameTextBox.Text == StringDecoder.Decode(""))
             {
                 MessageBox.Show(StringDecoder.Decode("鯩萹徟滲ë峒淶玌愠覱攠{"));
                 return;
@@ -310,11 +309,11 @@ namespace Launcher
             try
             {
                 string message = StringDecoder.Decode("");
-                if (Authenticate(text.ToLower(), passwordTextBox.Text, ref message))
+                if (Authenticate(text, passwordTextBox.Text, ref message))
                 {
-                    SaveAccount(text.ToLower(), passwordTextBox.Text);
-                    CheckAccountCache(text.ToLower(), passwordTextBox.Text);
-                    Username = text.ToLower();
+                    SaveAccount(text, passwordTextBox.Text);
+                    CheckAccountCache(text, passwordTextBox.Text);
+                    Username = text;
                     if (Servers[serverComboBox.SelectedIndex].Offline)
                     {
                         MessageBox.Show(Servers[serverComboBox.SelectedIndex].MaintenanceNotice);
@@ -629,15 +628,13 @@ ZJ"), StringDecoder.Decode(""));
             FileInfo[] files = new DirectoryInfo(path).GetFiles();
             for (int i = 0; i < files.Length; i++)
             {
-                FileSystemInfo fileSystemInfo = files[i];
-                fileSystemInfo.Delete();
+                files[i].Delete();
             }
 
             DirectoryInfo[] directories = new DirectoryInfo(path).GetDirectories();
             for (int i = 0; i < directories.Length; i++)
             {
-                DirectoryInfo directoryInfo = directories[i];
-                directoryInfo.Delete(true);
+                directories[i].Delete(true);
             }
         }
 
@@ -665,10 +662,9 @@ ZJ"), StringDecoder.Decode(""));
             try
             {
                 string[] directories = Directory.GetDirectories(path);
-                string[] array = directories;
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < directories.Length; i++)
                 {
-                    string text = array[i];
+                    string text = directories[i];
                     string text2 = Regex.Replace(Regex.Replace(Regex.Replace(SiteUrl, StringDecoder.Decode(""), string.Empty), StringDecoder.Decode("Ç"), string.Empty), StringDecoder.Decode("sŴɵ̯"), string.Empty);
                     if (text.Contains(StringDecoder.Decode("\"") + text2) || text.Contains(StringDecoder.Decode("]i")))
                     {
@@ -706,10 +702,9 @@ ZJ"), StringDecoder.Decode(""));
             try
             {
                 string[] directories = Directory.GetDirectories(path);
-                string[] array = directories;
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < directories.Length; i++)
                 {
-                    string text = array[i];
+                    string text = directories[i];
                     if (text.Contains(StringDecoder.Decode("\"") + SiteUrl) || text.Contains(StringDecoder.Decode("]i")))
                     {
                         if (Directory.Exists(text))
@@ -800,7 +795,7 @@ ZJ"), StringDecoder.Decode(""));
                         server.RequestLink = current.RequestLink;
                         server.Configxml = current.Configxml;
                         server.Configxmllocal = current.Configxmllocal;
-                        server.Offline = bool.Parse(current.Offline.ToString());
+                        server.Offline = current.Offline;
                         server.MaintenanceNotice = current.MaintenanceNotice;
                         Servers.Add(server);
                     }
@@ -829,8 +824,7 @@ ZJ"), StringDecoder.Decode(""));
             nameValueCollection[StringDecoder.Decode("ù³Ùþ")] = password;
             nameValueCollection[StringDecoder.Decode("úóÑÓÙôóòððÓ")] = ClientVersion.ToString();
             byte[] bytes = webClient.UploadValues(ApiBase + StringDecoder.Decode(".") + ApiFolder + StringDecoder.Decode("¼¯m¤æ"), nameValueCollection);
-            string @string = Encoding.UTF8.GetString(bytes);
-            response = @string;
+            response = Encoding.UTF8.GetString(bytes);
             return true;
         }
 
@@ -928,7 +922,7 @@ ZJ"), StringDecoder.Decode(""));
 
         private void WebsiteButton_Click(object sender, EventArgs e)
         {
-            Process process = Process.Start(SiteUrl);
+            Process.Start(SiteUrl);
         }
 
         private void RegisterButton_Click(object sender, EventArgs e)
@@ -974,7 +968,6 @@ ZJ"), StringDecoder.Decode(""));
                 }
 
                 savedAccounts = File.ReadAllText(path2);
-                string[] array = File.ReadAllLines(path2);
                 string[] array2 = null;
                 string text = File.ReadAllText(path2);
                 string[] array3 = text.Split(';');
@@ -987,11 +980,9 @@ ZJ"), StringDecoder.Decode(""));
                     dictionary.Add(StringDecoder.Decode("ýåÇÿ"), StringDecoder.Decode("1"));
                     if (array3.Length >= 1)
                     {
-                        string[] array4 = array3;
-                        string[] array5 = array4;
-                        for (int i = 0; i < array5.Length; i++)
+                        for (int i = 0; i < array3.Length; i++)
                         {
-                            string text2 = array5[i];
+                            string text2 = array3[i];
                             array2 = text2.Split('|');
                             string key = Base64.Decode(Encoding.ASCII, array2[0]);
                             string value = UnprotectPassword(array2[1]);
@@ -1027,10 +1018,10 @@ ZJ"), StringDecoder.Decode(""));
             try
             {
                 string text = StringDecoder.Decode("");
-                if (Authenticate(savedAccountsComboBox.Text.ToString().ToLower(), savedAccountsComboBox.SelectedValue.ToString(), ref text))
+                if (Authenticate(savedAccountsComboBox.Text.ToLower(), savedAccountsComboBox.SelectedValue.ToString(), ref text))
                 {
-                    CheckAccountCache(savedAccountsComboBox.Text.ToString().ToLower(), savedAccountsComboBox.SelectedValue.ToString());
-                    Username = savedAccountsComboBox.Text.ToString().ToLower();
+                    CheckAccountCache(savedAccountsComboBox.Text.ToLower(), savedAccountsComboBox.SelectedValue.ToString());
+                    Username = savedAccountsComboBox.Text.ToLower();
                     if (Servers[serverComboBox.SelectedIndex].Offline)
                     {
                         MessageBox.Show(Servers[serverComboBox.SelectedIndex].MaintenanceNotice);
