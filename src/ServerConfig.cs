@@ -293,8 +293,8 @@ namespace Launcher
 
         private void Login()
         {
-            string text = SanitizeInput(usernameTextBox.Text).ToLower();
-            if (text == StringDecoder.Decode("") || usernameTextBox.Text == StringDecoder.Decode(""))
+            string username = SanitizeInput(usernameTextBox.Text).ToLower();
+            if (username == StringDecoder.Decode("") || usernameTextBox.Text == StringDecoder.Decode(""))
             {
                 MessageBox.Show(StringDecoder.Decode("鯩萹徟滲ë峒淶玌愠覱攠{"));
                 return;
@@ -309,33 +309,33 @@ namespace Launcher
             try
             {
                 string message = StringDecoder.Decode("");
-                if (Authenticate(text, passwordTextBox.Text, ref message))
+                if (Authenticate(username, passwordTextBox.Text, ref message))
                 {
-                    SaveAccount(text, passwordTextBox.Text);
-                    CheckAccountCache(text, passwordTextBox.Text);
-                    Username = text;
+                    SaveAccount(username, passwordTextBox.Text);
+                    CheckAccountCache(username, passwordTextBox.Text);
+                    Username = username;
                     if (Servers[serverComboBox.SelectedIndex].Offline)
                     {
                         MessageBox.Show(Servers[serverComboBox.SelectedIndex].MaintenanceNotice);
                         return;
                     }
 
-                    string text2 = StringDecoder.Decode("");
-                    if (!RequestSessionKey(ref text2, Servers[serverComboBox.SelectedIndex].ServerId, Servers[serverComboBox.SelectedIndex].RequestLink))
+                    string sessionKey = StringDecoder.Decode("");
+                    if (!RequestSessionKey(ref sessionKey, Servers[serverComboBox.SelectedIndex].ServerId, Servers[serverComboBox.SelectedIndex].RequestLink))
                     {
-                        MessageBox.Show(text2);
+                        MessageBox.Show(sessionKey);
                         return;
                     }
 
                     try
                     {
                         Hide();
-                        byte[] array = Resources.ico;
+                        byte[] icon = Resources.ico;
                         BinaryWriter binaryWriter = null;
                         try
                         {
                             binaryWriter = new BinaryWriter(File.OpenWrite(Path.GetTempPath() + StringDecoder.Decode(":tÀz2P:Ű{")));
-                            binaryWriter.Write(array);
+                            binaryWriter.Write(icon);
                             binaryWriter.Flush();
                             binaryWriter.Close();
                         }
@@ -343,8 +343,8 @@ namespace Launcher
                         {
                         }
 
-                        string text3 = BuildLaunchArguments(text2, Servers[serverComboBox.SelectedIndex].LinkFlash, Servers[serverComboBox.SelectedIndex].Configxml);
-                        ProcessStartInfo startInfo = new ProcessStartInfo(clientPath, StringDecoder.Decode("#") + text3 + StringDecoder.Decode("#"));
+                        string arguments = BuildLaunchArguments(sessionKey, Servers[serverComboBox.SelectedIndex].LinkFlash, Servers[serverComboBox.SelectedIndex].Configxml);
+                        ProcessStartInfo startInfo = new ProcessStartInfo(clientPath, StringDecoder.Decode("#") + arguments + StringDecoder.Decode("#"));
                         gameProcess = new Process();
                         gameProcess.StartInfo = startInfo;
                         gameProcess.EnableRaisingEvents = true;
@@ -422,27 +422,27 @@ namespace Launcher
                 nameValueCollection.Add(StringDecoder.Decode("¢µȀ顨顚耩蓐ꎫꎢ轭"), requestLink);
                 nameValueCollection.Add(StringDecoder.Decode("燷Ꙩﳒ믅꺨ﳃةݞ®čê"), serverId.ToString());
                 webClient.Headers.Add(StringDecoder.Decode("뗇넑麎셹엊긔같땓緜섍븪캵Ŀ"), SessionToken);
-                byte[] array = webClient.UploadValues(ApiBase + StringDecoder.Decode(".") + ApiFolder + StringDecoder.Decode("Åĵ~ì"), nameValueCollection);
-                string @string = Encoding.UTF8.GetString(array);
-                @string = @string.Replace(StringDecoder.Decode("#"), string.Empty);
-                if (@string == StringDecoder.Decode("1"))
+                byte[] bytes = webClient.UploadValues(ApiBase + StringDecoder.Decode(".") + ApiFolder + StringDecoder.Decode("Åĵ~ì"), nameValueCollection);
+                string response = Encoding.UTF8.GetString(bytes);
+                response = response.Replace(StringDecoder.Decode("#"), string.Empty);
+                if (response == StringDecoder.Decode("1"))
                 {
                     message = StringDecoder.Decode("þ¶©LB¨®¡");
                     result = false;
                 }
-                else if (@string == StringDecoder.Decode("0"))
+                else if (response == StringDecoder.Decode("0"))
                 {
                     message = StringDecoder.Decode("鋓韵靸ꆅ딸雈뚯雈륅舮簋鞳膔곶鋓");
                     result = false;
                 }
-                else if (@string == StringDecoder.Decode("3"))
+                else if (response == StringDecoder.Decode("3"))
                 {
                     message = StringDecoder.Decode("´âÍâïB@`â|¶a[h¨¾Bcµ");
                     result = false;
                 }
                 else
                 {
-                    message = @string;
+                    message = response;
                     result = true;
                 }
             }
@@ -466,9 +466,9 @@ namespace Launcher
                 webClient.Headers.Add(StringDecoder.Decode("錓ꮏꮏ麛촙샒쨱쌉瘃蘷ꢒ藵梅ϫכ"), StringDecoder.Decode(@"ŲЏŉӍңĔɵҰӻʿΪΨ
 ûŷòąʦԶܭߋķûºóļû|Í"));
                 webClient.Headers[StringDecoder.Decode("ʴĵΣŠͬɮȣϨϱʸμе")] = StringDecoder.Decode(@"lePÆFM&E@m<\L#D9°@|®GÏ@rÞýØ°6ÏËðb°OÆRî±Fmb0tLùßK$b\LH§\t°0Ñ&MrQôæk Ü");
-                string text = webClient.DownloadString(baseUrl + StringDecoder.Decode(@"i^>UJbK]	YÞ-O.iqØWwc}íæ1µ") + value);
-                text = text.Replace(StringDecoder.Decode("#"), string.Empty);
-                result = text == StringDecoder.Decode("1");
+                string response = webClient.DownloadString(baseUrl + StringDecoder.Decode(@"i^>UJbK]	YÞ-O.iqØWwc}íæ1µ") + value);
+                response = response.Replace(StringDecoder.Decode("#"), string.Empty);
+                result = response == StringDecoder.Decode("1");
             }
             catch
             {
@@ -485,29 +485,29 @@ namespace Launcher
 
         public static bool IsFlagSet(string url, int bufferSize)
         {
-            byte[] array = new byte[bufferSize];
+            byte[] buffer = new byte[bufferSize];
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
             httpWebRequest.ContentType = StringDecoder.Decode("\"\t\x1c\x1fG\x0002\x0012!\0");
             HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
             Stream responseStream = httpWebResponse.GetResponseStream();
-            int length = responseStream.Read(array, 0, array.Length);
-            string @string = Encoding.UTF8.GetString(array, 0, length);
+            int length = responseStream.Read(buffer, 0, buffer.Length);
+            string content = Encoding.UTF8.GetString(buffer, 0, length);
             responseStream.Close();
-            return @string == StringDecoder.Decode("1");
+            return content == StringDecoder.Decode("1");
         }
 
         public void CheckAccountCache(string username, string password)
         {
             try
             {
-                foreach (UserAccount current in GetAccounts(username, password))
+                foreach (UserAccount account in GetAccounts(username, password))
                 {
                     try
                     {
-                        if (current.Cache == false)
+                        if (account.Cache == false)
                         {
-                            string textContent = StringDecoder.Decode("");
-                            if (SendCacheCheck(username, password, ref textContent))
+                            string response = StringDecoder.Decode("");
+                            if (SendCacheCheck(username, password, ref response))
                             {
                                 Application.Exit();
                                 Process.Start(StringDecoder.Decode("ºû®öÉèåâçÖ2w[ÐÂàZ&"), StringDecoder.Decode(""));
@@ -516,20 +516,20 @@ namespace Launcher
                                 DirectoryInfo dir2 = new DirectoryInfo(appDataPath + StringDecoder.Decode("0RnÆÐVAí÷"));
                                 ClearDirectory(dir);
                                 ClearDirectory(dir2);
-                                string text = appDataPath + StringDecoder.Decode("XfåØ");
-                                string text2 = appDataPath + StringDecoder.Decode("XfåØSrèåôRÆÈ");
-                                if (Directory.Exists(text))
+                                string folder = appDataPath + StringDecoder.Decode("XfåØ");
+                                string folder2 = appDataPath + StringDecoder.Decode("XfåØSrèåôRÆÈ");
+                                if (Directory.Exists(folder))
                                 {
-                                    DeleteDirectoryContents(text);
+                                    DeleteDirectoryContents(folder);
                                 }
 
-                                if (Directory.Exists(text2))
+                                if (Directory.Exists(folder2))
                                 {
-                                    DeleteDirectoryContents(text2);
+                                    DeleteDirectoryContents(folder2);
                                 }
 
-                                string text3 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringDecoder.Decode("7[r]qZR%KñÀ"));
-                                DeleteSiteFolders(text3);
+                                string sitesFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringDecoder.Decode("7[r]qZR%KñÀ"));
+                                DeleteSiteFolders(sitesFolder);
                                 ClearCache(true);
                                 Restart(true);
                             }
@@ -549,18 +549,18 @@ namespace Launcher
         {
             try
             {
-                string text = roamingPath + StringDecoder.Decode("PyúðUèåáøBÍáôDë^ðP");
-                string text2 = roamingPath + StringDecoder.Decode("PyúðU覈ҖÂÙOÏÃðV³Bß");
-                if (Directory.Exists(text))
+                string folder = roamingPath + StringDecoder.Decode("PyúðUèåáøBÍáôDë^ðP");
+                string folder2 = roamingPath + StringDecoder.Decode("PyúðU覈ҖÂÙOÏÃðV³Bß");
+                if (Directory.Exists(folder))
                 {
                     Process.Start(StringDecoder.Decode("ºû®öÉèåâçÖ2w[ÐÂàZ&"), StringDecoder.Decode(""));
-                    EmptyDirectory(text);
+                    EmptyDirectory(folder);
                 }
 
-                if (Directory.Exists(text2))
+                if (Directory.Exists(folder2))
                 {
                     Process.Start(StringDecoder.Decode("[~u,~TDÕÐìßüDàU½"), StringDecoder.Decode(""));
-                    EmptyDirectory(text2);
+                    EmptyDirectory(folder2);
                 }
             }
             catch
@@ -664,18 +664,18 @@ ZJ"), StringDecoder.Decode(""));
                 string[] directories = Directory.GetDirectories(path);
                 for (int i = 0; i < directories.Length; i++)
                 {
-                    string text = directories[i];
-                    string text2 = Regex.Replace(Regex.Replace(Regex.Replace(SiteUrl, StringDecoder.Decode(""), string.Empty), StringDecoder.Decode("Ç"), string.Empty), StringDecoder.Decode("sŴɵ̯"), string.Empty);
-                    if (text.Contains(StringDecoder.Decode("\"") + text2) || text.Contains(StringDecoder.Decode("]i")))
+                    string directory = directories[i];
+                    string siteName = Regex.Replace(Regex.Replace(Regex.Replace(SiteUrl, StringDecoder.Decode(""), string.Empty), StringDecoder.Decode("Ç"), string.Empty), StringDecoder.Decode("sŴɵ̯"), string.Empty);
+                    if (directory.Contains(StringDecoder.Decode("\"") + siteName) || directory.Contains(StringDecoder.Decode("]i")))
                     {
-                        if (Directory.Exists(text))
+                        if (Directory.Exists(directory))
                         {
-                            Directory.Delete(text, true);
+                            Directory.Delete(directory, true);
                         }
                     }
                     else
                     {
-                        DeleteMatchingFolders(text);
+                        DeleteMatchingFolders(directory);
                     }
                 }
             }
@@ -704,17 +704,17 @@ ZJ"), StringDecoder.Decode(""));
                 string[] directories = Directory.GetDirectories(path);
                 for (int i = 0; i < directories.Length; i++)
                 {
-                    string text = directories[i];
-                    if (text.Contains(StringDecoder.Decode("\"") + SiteUrl) || text.Contains(StringDecoder.Decode("]i")))
+                    string directory = directories[i];
+                    if (directory.Contains(StringDecoder.Decode("\"") + SiteUrl) || directory.Contains(StringDecoder.Decode("]i")))
                     {
-                        if (Directory.Exists(text))
+                        if (Directory.Exists(directory))
                         {
-                            Directory.Delete(text, true);
+                            Directory.Delete(directory, true);
                         }
                     }
                     else
                     {
-                        DeleteSiteFolders(text);
+                        DeleteSiteFolders(directory);
                     }
                 }
             }
@@ -779,14 +779,14 @@ ZJ"), StringDecoder.Decode(""));
             try
             {
                 Servers.Clear();
-                List<Models.ServerConfig> array = GetServers();
-                if (array.Count == 0)
+                List<Models.ServerConfig> servers = GetServers();
+                if (servers.Count == 0)
                 {
                     result = false;
                 }
                 else
                 {
-                    foreach (Models.ServerConfig current in array)
+                    foreach (Models.ServerConfig current in servers)
                     {
                         Models.ServerConfig server = new Models.ServerConfig();
                         server.ServerId = current.ServerId;
@@ -858,14 +858,14 @@ ZJ"), StringDecoder.Decode(""));
             nameValueCollection[StringDecoder.Decode("÷óÛ")] = Password;
             nameValueCollection[StringDecoder.Decode("úóÑÓÙôóòððÓ")] = ClientVersion.ToString();
             byte[] bytes = webClient.UploadValues(ApiBase + StringDecoder.Decode(".") + ApiFolder + StringDecoder.Decode("ßÎOÆK"), nameValueCollection);
-            string @string = Encoding.UTF8.GetString(bytes);
-            @string = @string.Replace(StringDecoder.Decode("#"), string.Empty);
-            if (@string == StringDecoder.Decode("1"))
+            string response = Encoding.UTF8.GetString(bytes);
+            response = response.Replace(StringDecoder.Decode("#"), string.Empty);
+            if (response == StringDecoder.Decode("1"))
             {
                 message = StringDecoder.Decode("¡â¡ò¢¢ëýàûíʍ÷àûíʈúÒêãúòÕòêþÙ馉ß踉ðÙýèÎÈðêÕÈýðÈøøÈً«񶤁 ʡòàýÐÕÒýðÚÓýÈÕÔýþ¡¢ýâÒýðÓýìÓ蕁Ӳïÿ§ðûýàýòûÈ̪྿ © ۼ«ÑĸߟË");
                 result = false;
             }
-            else if (@string == StringDecoder.Decode(".Ļȸ"))
+            else if (response == StringDecoder.Decode(".Ļȸ"))
             {
                 string notice = StringDecoder.Decode("¡â¡ÊÈÍ«¡£ÓXýÖÙ訋C@éXýâò¡£Úúø¡¯ýñôâ¡ôÈÉýüÙÊÈÙÒCHÇÇxCHÓôêЍ©іÓêÈìýþ«¡þÓêòêò¡£ôÓÍý¤füÙúýìøýÓâêÊúÓüýìâò«@ýÓòÍýâüñýü«×iýþȸÙЍ©");
                 MessageBox.Show(notice, StringDecoder.Decode(@"&øÙÍQ!{ÑÄñ?%ú%H"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -873,16 +873,16 @@ ZJ"), StringDecoder.Decode(""));
                 Application.Exit();
                 result = false;
             }
-            else if (@string == StringDecoder.Decode("0"))
+            else if (response == StringDecoder.Decode("0"))
             {
                 message = StringDecoder.Decode("¡â¡ÒÊÍú鶝ÅÒÊÍñïÅÏüÔÛÙýÜÅӊֈ։ψ։؉ݙùñðùÕâÛýÕâÑêòÎúòýøüдÛôôýØêÈËýòÕͤüòÓêêýÈÓе¹ÇÊÇàݱϹêÈíúêÈââòýìҡԡӡðÔýÑÑÑË");
                 result = false;
             }
             else
             {
-                string[] array = Regex.Split(@string, StringDecoder.Decode("غ"));
-                SessionToken = array[0];
-                AccountId = int.Parse(array[1]);
+                string[] parts = Regex.Split(response, StringDecoder.Decode("غ"));
+                SessionToken = parts[0];
+                AccountId = int.Parse(parts[1]);
                 result = true;
             }
 
@@ -897,24 +897,24 @@ ZJ"), StringDecoder.Decode(""));
                 Application.Exit();
                 Process.Start(StringDecoder.Decode("ºû®öÉèåâçÖ2w[ÐÂàZ&"), StringDecoder.Decode(""));
                 Process.Start(StringDecoder.Decode("[~u,~TDÕÐìßüDàU½"), StringDecoder.Decode(""));
-                string text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringDecoder.Decode("7[r]qZR%KñÀ"));
+                string sitesFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringDecoder.Decode("7[r]qZR%KñÀ"));
                 DirectoryInfo dir = new DirectoryInfo(appDataPath + StringDecoder.Decode("i>ÿÕù䌑Ú䴓ò껈è"));
                 DirectoryInfo dir2 = new DirectoryInfo(appDataPath + StringDecoder.Decode("i:ýÁсî䳈ãÏû"));
                 ClearDirectory(dir);
                 ClearDirectory(dir2);
-                string text2 = appDataPath + StringDecoder.Decode("8Sn");
-                string text3 = appDataPath + StringDecoder.Decode("8Sn]F[Öß´﹟");
-                if (Directory.Exists(text2))
+                string folder = appDataPath + StringDecoder.Decode("8Sn");
+                string folder2 = appDataPath + StringDecoder.Decode("8Sn]F[Öß´﹟");
+                if (Directory.Exists(folder))
                 {
-                    DeleteDirectoryContents(text2);
+                    DeleteDirectoryContents(folder);
                 }
 
-                if (Directory.Exists(text3))
+                if (Directory.Exists(folder2))
                 {
-                    DeleteDirectoryContents(text3);
+                    DeleteDirectoryContents(folder2);
                 }
 
-                DeleteSiteFolders(text);
+                DeleteSiteFolders(sitesFolder);
                 ClearCache(true);
                 Restart(true);
             }
@@ -935,14 +935,14 @@ ZJ"), StringDecoder.Decode(""));
 
         public static string ComputeMd5(string value)
         {
-            MD5 mD = MD5.Create();
+            MD5 md5 = MD5.Create();
             byte[] bytes = Encoding.ASCII.GetBytes(value);
-            byte[] array = mD.ComputeHash(bytes);
+            byte[] hash = md5.ComputeHash(bytes);
             StringBuilder stringBuilder = new StringBuilder();
             int i = 0;
-            while (i < array.Length)
+            while (i < hash.Length)
             {
-                stringBuilder.Append(array[i].ToString(StringDecoder.Decode("Zĳ")));
+                stringBuilder.Append(hash[i].ToString(StringDecoder.Decode("Zĳ")));
                 i++;
             }
 
@@ -954,38 +954,38 @@ ZJ"), StringDecoder.Decode(""));
             try
             {
                 string tempPath = Path.GetTempPath();
-                string path = Path.Combine(tempPath, ComputeMd5(StringDecoder.Decode("ÊÅÈÿÌ")));
-                string path2 = Path.Combine(path, ComputeMd5(SiteUrl));
+                string accountsFolder = Path.Combine(tempPath, ComputeMd5(StringDecoder.Decode("ÊÅÈÿÌ")));
+                string accountsPath = Path.Combine(accountsFolder, ComputeMd5(SiteUrl));
                 Dictionary<string, string> dictionary = new Dictionary<string, string>();
-                if (!Directory.Exists(path))
+                if (!Directory.Exists(accountsFolder))
                 {
-                    Directory.CreateDirectory(path);
+                    Directory.CreateDirectory(accountsFolder);
                 }
 
-                if (!File.Exists(path2))
+                if (!File.Exists(accountsPath))
                 {
-                    File.WriteAllText(path2, StringDecoder.Decode(""));
+                    File.WriteAllText(accountsPath, StringDecoder.Decode(""));
                 }
 
-                savedAccounts = File.ReadAllText(path2);
-                string[] array2 = null;
-                string text = File.ReadAllText(path2);
-                string[] array3 = text.Split(';');
-                if (string.IsNullOrEmpty(text))
+                savedAccounts = File.ReadAllText(accountsPath);
+                string[] parts = null;
+                string content = File.ReadAllText(accountsPath);
+                string[] entries = content.Split(';');
+                if (string.IsNullOrEmpty(content))
                 {
                     dictionary.Add(StringDecoder.Decode("ýåÇÿ"), StringDecoder.Decode("1"));
                 }
                 else
                 {
                     dictionary.Add(StringDecoder.Decode("ýåÇÿ"), StringDecoder.Decode("1"));
-                    if (array3.Length >= 1)
+                    if (entries.Length >= 1)
                     {
-                        for (int i = 0; i < array3.Length; i++)
+                        for (int i = 0; i < entries.Length; i++)
                         {
-                            string text2 = array3[i];
-                            array2 = text2.Split('|');
-                            string key = Base64.Decode(Encoding.ASCII, array2[0]);
-                            string value = UnprotectPassword(array2[1]);
+                            string entry = entries[i];
+                            parts = entry.Split('|');
+                            string key = Base64.Decode(Encoding.ASCII, parts[0]);
+                            string value = UnprotectPassword(parts[1]);
                             if (!dictionary.ContainsKey(key))
                             {
                                 dictionary.Add(key, value);
@@ -1000,8 +1000,8 @@ ZJ"), StringDecoder.Decode(""));
             }
             catch
             {
-                string text3 = Path.GetTempPath() + ComputeMd5(StringDecoder.Decode("ÊÅÈÿÌ")) + StringDecoder.Decode("]") + ComputeMd5(SiteUrl);
-                File.WriteAllText(text3, StringDecoder.Decode(""));
+                string path = Path.GetTempPath() + ComputeMd5(StringDecoder.Decode("ÊÅÈÿÌ")) + StringDecoder.Decode("]") + ComputeMd5(SiteUrl);
+                File.WriteAllText(path, StringDecoder.Decode(""));
                 savedAccountsComboBox.DataSource = null;
                 savedAccountsComboBox.Items.Clear();
                 LoadSavedAccounts();
@@ -1017,8 +1017,8 @@ ZJ"), StringDecoder.Decode(""));
 
             try
             {
-                string text = StringDecoder.Decode("");
-                if (Authenticate(savedAccountsComboBox.Text.ToLower(), savedAccountsComboBox.SelectedValue.ToString(), ref text))
+                string message = StringDecoder.Decode("");
+                if (Authenticate(savedAccountsComboBox.Text.ToLower(), savedAccountsComboBox.SelectedValue.ToString(), ref message))
                 {
                     CheckAccountCache(savedAccountsComboBox.Text.ToLower(), savedAccountsComboBox.SelectedValue.ToString());
                     Username = savedAccountsComboBox.Text.ToLower();
@@ -1028,22 +1028,22 @@ ZJ"), StringDecoder.Decode(""));
                         return;
                     }
 
-                    string text2 = StringDecoder.Decode("");
-                    if (!RequestSessionKey(ref text2, Servers[serverComboBox.SelectedIndex].ServerId, Servers[serverComboBox.SelectedIndex].RequestLink))
+                    string sessionKey = StringDecoder.Decode("");
+                    if (!RequestSessionKey(ref sessionKey, Servers[serverComboBox.SelectedIndex].ServerId, Servers[serverComboBox.SelectedIndex].RequestLink))
                     {
-                        MessageBox.Show(text2);
+                        MessageBox.Show(sessionKey);
                         return;
                     }
 
                     try
                     {
                         Hide();
-                        byte[] array = Resources.ico;
+                        byte[] icon = Resources.ico;
                         BinaryWriter binaryWriter = null;
                         try
                         {
                             binaryWriter = new BinaryWriter(File.OpenWrite(Path.GetTempPath() + StringDecoder.Decode(":tÀz2P:Ű{")));
-                            binaryWriter.Write(array);
+                            binaryWriter.Write(icon);
                             binaryWriter.Flush();
                             binaryWriter.Close();
                         }
@@ -1051,8 +1051,8 @@ ZJ"), StringDecoder.Decode(""));
                         {
                         }
 
-                        string text3 = BuildLaunchArguments(text2, Servers[serverComboBox.SelectedIndex].LinkFlash, Servers[serverComboBox.SelectedIndex].Configxml);
-                        ProcessStartInfo startInfo = new ProcessStartInfo(clientPath, StringDecoder.Decode("#") + text3 + StringDecoder.Decode("#"));
+                        string arguments = BuildLaunchArguments(sessionKey, Servers[serverComboBox.SelectedIndex].LinkFlash, Servers[serverComboBox.SelectedIndex].Configxml);
+                        ProcessStartInfo startInfo = new ProcessStartInfo(clientPath, StringDecoder.Decode("#") + arguments + StringDecoder.Decode("#"));
                         gameProcess = new Process();
                         gameProcess.StartInfo = startInfo;
                         gameProcess.EnableRaisingEvents = true;
@@ -1087,7 +1087,7 @@ ZJ"), StringDecoder.Decode(""));
                     return;
                 }
 
-                MessageBox.Show(text);
+                MessageBox.Show(message);
             }
             catch
             {
@@ -1116,8 +1116,8 @@ ZJ"), StringDecoder.Decode(""));
 
         private void SaveAccount(string username, string password)
         {
-            string text = Base64.Encode(Encoding.ASCII, username);
-            string text2 = ProtectPassword(password);
+            string encodedUsername = Base64.Encode(Encoding.ASCII, username);
+            string protectedPassword = ProtectPassword(password);
             if (!rememberToggle.Checked)
             {
                 return;
@@ -1127,36 +1127,36 @@ ZJ"), StringDecoder.Decode(""));
             {
                 bool saved = false;
                 bool replaced = false;
-                string text3 = text + StringDecoder.Decode("}") + text2;
-                string[] array = savedAccounts.Split(';');
-                foreach (string entry in array)
+                string newEntry = encodedUsername + StringDecoder.Decode("}") + protectedPassword;
+                string[] entries = savedAccounts.Split(';');
+                foreach (string entry in entries)
                 {
-                    if (text3 == entry)
+                    if (newEntry == entry)
                     {
                         saved = true;
                     }
 
                     string[] parts = entry.Split('|');
-                    if (text == parts[0] && UnprotectPassword(parts[1]) == password)
+                    if (encodedUsername == parts[0] && UnprotectPassword(parts[1]) == password)
                     {
                         saved = true;
                     }
-                    else if (text == parts[0])
+                    else if (encodedUsername == parts[0])
                     {
                         replaced = true;
                         savedAccounts = File.ReadAllText(accountsFile);
-                        savedAccounts = savedAccounts.Replace(entry, text3);
+                        savedAccounts = savedAccounts.Replace(entry, newEntry);
                         File.WriteAllText(accountsFile, savedAccounts);
                     }
                 }
 
                 if (!replaced)
                 {
-                    foreach (string text4 in array)
+                    foreach (string entry in entries)
                     {
-                        if (text3 != text4 && !saved)
+                        if (newEntry != entry && !saved)
                         {
-                            File.AppendAllText(accountsFile, StringDecoder.Decode(":") + text3);
+                            File.AppendAllText(accountsFile, StringDecoder.Decode(":") + newEntry);
                             saved = true;
                         }
                     }
@@ -1164,7 +1164,7 @@ ZJ"), StringDecoder.Decode(""));
             }
             else
             {
-                File.AppendAllText(accountsFile, text + StringDecoder.Decode("}") + text2);
+                File.AppendAllText(accountsFile, encodedUsername + StringDecoder.Decode("}") + protectedPassword);
             }
         }
 
